@@ -1,0 +1,32 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public sealed partial class AboutForm : Form
+{
+    private IContainer components;
+
+    private PictureBox pbLogo;
+
+    private Label lblDesc;
+
+    private Label lblTitle;
+
+    private Panel Panel1;
+
+    private Button btncancel;
+
+    public AboutForm()
+    {
+        InitializeComponent();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+}
