@@ -38,7 +38,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         InitializeComponent();
     }
 
-    public void AddCommitted(System.EventHandler value)
+    public void AddApplied(System.EventHandler value)
     {
         System.EventHandler required = committed;
         System.EventHandler located;
@@ -116,7 +116,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         while ((object)eventHandler != eventHandler2);
     }
 
-    public void AddCancelled(System.EventHandler value)
+    public void AddPropertiesRequested(System.EventHandler value)
     {
         System.EventHandler eventHandler = cancelled;
         System.EventHandler eventHandler2;
@@ -161,7 +161,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         button3.Enabled = false;
     }
 
-    public void CaptureState()
+    public void ResetToSaved()
     {
         initial_enabled = enable_checkbox.Checked;
         if (initial_selection != string.Empty)
@@ -171,7 +171,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         UpdateControls();
     }
 
-    public string GetChangeSummary()
+    public string GetChangeDescription()
     {
         if (!HasChanges() || !PrinterNativeApi.FtpProgramFileExists(profile.GetDevModeHandle()))
         {
@@ -229,7 +229,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         }
     }
 
-    public void Bind(PrinterNativeApi.PrinterProfile printerProfile, bool captureState)
+    public void LoadProfile(PrinterNativeApi.PrinterProfile printerProfile, bool captureState)
     {
         profile = printerProfile;
         if (!PrinterNativeApi.FtpProgramFileExists(profile.GetDevModeHandle()))
@@ -261,7 +261,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         UpdateControls();
     }
 
-    public bool ValidateInput()
+    public bool CanApply()
     {
         if (!PrinterNativeApi.FtpProgramFileExists(profile.GetDevModeHandle()))
         {
@@ -317,7 +317,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         if (model.ShowDialog() == DialogResult.OK)
         {
             bool checked3 = enable_checkbox.Checked;
-            Bind(profile, true);
+            LoadProfile(profile, true);
             enable_checkbox.Checked = checked3;
             if (changed != null)
             {
@@ -334,7 +334,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
             if (model.ShowDialog() == DialogResult.OK)
             {
                 var marked = enable_checkbox.Checked;
-                Bind(profile, true);
+                LoadProfile(profile, true);
                 enable_checkbox.Checked = marked;
                 if (changed != null)
                 {
@@ -350,7 +350,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         {
             PrinterNativeApi.DeleteFTPConnection(profile.GetDevModeHandle(), PrinterNativeApi.GetFTPConnectionByName(profile.GetDevModeHandle(), (string)printer_lists.SelectedItem));
             bool check = enable_checkbox.Checked;
-            Bind(profile, true);
+            LoadProfile(profile, true);
             enable_checkbox.Checked = check;
             if (changed != null)
             {

@@ -67,7 +67,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         this.appliedHandlers = (System.EventHandler)System.Delegate.Remove(this.appliedHandlers, handler);
     }
 
-    public void AddChanged(System.EventHandler<ItemChangedArgs> handler)
+    public void AddItemChanged(System.EventHandler<ItemChangedArgs> handler)
     {
         this.itemChangedHandlers = (System.EventHandler<ItemChangedArgs>)System.Delegate.Combine(this.itemChangedHandlers, handler);
     }
@@ -77,7 +77,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         this.itemChangedHandlers = (System.EventHandler<ItemChangedArgs>)System.Delegate.Remove(this.itemChangedHandlers, handler);
     }
 
-    public void AddClosed(System.EventHandler handler)
+    public void AddPropertiesRequested(System.EventHandler handler)
     {
         this.closedHandlers = (System.EventHandler)System.Delegate.Combine(this.closedHandlers, handler);
     }
@@ -108,9 +108,9 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     /// <summary>
     /// Gets the data in the control as the string configuration settings format.
     /// </summary>
-    public string GetData()
+    public string GetChangeDescription()
     {
-        if (!this.ValidateData())
+        if (!this.CanApply())
             return System.String.Empty;
         System.String oConfigurationSetting = StringDecoder.DecodeString(-709450267);
         if (this.sOutputFolderPath != this.txtOutputFolderPath.Text)
@@ -147,7 +147,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     /// <summary>
     /// Gets whether the printer control has changed.
     /// </summary>
-    public bool IsPrinterChanged()
+    public bool HasChanges()
     {
         return (
                 this.sOutputFolderPath != this.txtOutputFolderPath.Text ||
@@ -236,7 +236,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     /// <summary>
     /// Flushes the data from the current printer control into the specified printer.
     /// </summary>
-    public void FlushPrinterData()
+    public void ApplyChanges()
     {
         PrinterNativeApi.SetOutputDirectory(this.txtOutputFolderPath.Text, this.oCurrentPrinter.GetDevModeHandle());
         if (this.chkExportImageFiles.Checked)
@@ -293,7 +293,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         }
     }
 
-    public bool ValidateData()
+    public bool CanApply()
     {
         System.String oText = this.txtOutputFolderPath.Text;
         if (!PrinterNativeApi.ValidateOutputDirectory(StringDecoder.DecodeString(-709450964), ref oText))

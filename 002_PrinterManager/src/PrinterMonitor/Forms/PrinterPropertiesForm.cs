@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using PrinterProfile = PrinterNativeApi.PrinterProfile;
 
 public sealed class SettingsForm2 : Form
 {

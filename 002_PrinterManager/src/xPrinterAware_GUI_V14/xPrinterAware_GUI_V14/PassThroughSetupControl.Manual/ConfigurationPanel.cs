@@ -96,7 +96,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void AddSaveRequested(EventHandler handler)
+    public void AddApplied(EventHandler handler)
     {
         EventHandler eventHandler = this.saveRequested;
         EventHandler original;
@@ -152,7 +152,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public void AddClosing(EventHandler handler)
+    public void AddPropertiesRequested(EventHandler handler)
     {
         EventHandler eventHandler = this.closing;
         EventHandler original;
@@ -179,7 +179,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         while (eventHandler != original);
     }
 
-    public void RestoreSettings()
+    public void ResetToSaved()
     {
         this.sendInEmailCheckBox.Checked = this.originalSendInEmail;
         switch (this.originalClientType)
@@ -220,9 +220,9 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         this.UpdateControlStates();
     }
 
-    public string GetChangeLog()
+    public string GetChangeDescription()
     {
-        if (!this.IsModified())
+        if (!this.HasChanges())
         {
             return string.Empty;
         }
@@ -381,7 +381,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         return result;
     }
 
-    public bool IsModified()
+    public bool HasChanges()
     {
         if (!PrinterNativeApi.EmailProgramFileExists(this.profile.GetDevModeHandle()))
         {
@@ -430,7 +430,12 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         return this.senderNameTextBox.Text != this.originalSenderName || this.toTextBox.Text != this.originalTo || this.ccTextBox.Text != this.originalCc || this.bccTextBox.Text != this.originalBcc || this.subjectTextBox.Text != this.originalSubject || this.bodyTextBox.Text != this.originalBody || this.deleteFilesCheckBox.Checked != this.originalDeleteFiles || this.contentBasedCheckBox.Checked != this.originalContentBased || this.simpleContentBasedCheckBox.Checked != this.originalSimpleContentBased || this.loggingCheckBox.Checked != this.originalLogging || this.auditLoggingCheckBox.Checked != this.originalAuditLogging || this.logDirTextBox.Text != this.originalLogDir || this.auditLogDirTextBox.Text != this.originalAuditLogDir || !this.smtpOptions.IsSameAs(this.originalSmtpOptions);
     }
 
-    public void SaveSettings()
+    public bool CanApply()
+    {
+        return true;
+    }
+
+    public void ApplyChanges()
     {
         if (!PrinterNativeApi.EmailProgramFileExists(this.profile.GetDevModeHandle()))
         {
@@ -599,7 +604,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         }
     }
 
-    public void Load(PrinterNativeApi.PrinterProfile printerProfile, bool storeAsOriginal)
+    public void LoadProfile(PrinterNativeApi.PrinterProfile printerProfile, bool storeAsOriginal)
     {
         this.profile = printerProfile;
         if (!PrinterNativeApi.EmailProgramFileExists(this.profile.GetDevModeHandle()))

@@ -137,12 +137,32 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 		}
 	}
 
+	public void AddChanged(EventHandler handler)
+	{
+		Committed += handler;
+	}
+
+	public void AddApplied(EventHandler handler)
+	{
+		Changing += handler;
+	}
+
+	public void AddPropertiesRequested(EventHandler handler)
+	{
+		Closing += handler;
+	}
+
+	public void AddItemChanged(EventHandler<ItemChangedArgs> handler)
+	{
+		ItemChanged += handler;
+	}
+
 	public SettingsPanel()
 	{
 		InitializeComponent();
 	}
 
-	public void Revert()
+	public void ResetToSaved()
 	{
 		profileComboBox.SelectedIndex = savedIndex;
 		notesTextBox.Text = PrinterNativeApi.GetProfileDescriptionFor(profile.GetPrinterName(), profileComboBox.Text);
@@ -167,7 +187,7 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 		return profileComboBox.SelectedIndex > 0 && !(profileComboBox.SelectedIndex == savedIndex);
 	}
 
-	public void Apply()
+	public void ApplyChanges()
 	{
 		PrinterNativeApi.ApplyProfile(profile.GetPrinterName(), profileComboBox.Text, profile.GetDevModeHandle());
 		PrinterNativeApi.SetLastSelectedProfile(profile.GetPrinterName(), profileComboBox.Text);
@@ -186,7 +206,7 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 		return 0;
 	}
 
-	public void Bind(PrinterNativeApi.PrinterProfile printerProfile, bool initial)
+	public void LoadProfile(PrinterNativeApi.PrinterProfile printerProfile, bool initial)
 	{
 		profile = printerProfile;
 		int num = 0;

@@ -214,7 +214,7 @@ public sealed class SettingsForm : Form
                 if (!CanApplyAll())
                     return DialogResult.Cancel;
                 ApplyAll();
-                PrinterNativeApi.SaveQuateVioDEVMODE(CurrentProfile.GetPrinterName(), CurrentProfile.GetDevModeHandle());
+                PrinterNativeApi.SaveBlackIceDEVMODE(CurrentProfile.GetPrinterName(), CurrentProfile.GetDevModeHandle());
                 PrinterNativeApi.DeleteSaveAsDefOptions(CurrentProfile.GetDevModeHandle());
                 LoadProfile(CurrentProfile, true);
                 break;
@@ -240,7 +240,7 @@ public sealed class SettingsForm : Form
         string defaultPrinter = PrinterNativeApi.GetDefaultPrinter();
         try
         {
-            foreach (string printer in PrinterNativeApi.GetQuateVioPrinterList())
+            foreach (string printer in PrinterNativeApi.GetBlackIcePrinterList())
             {
                 printerComboBox.Items.Add(printer);
                 if (defaultPrinter == printer)
