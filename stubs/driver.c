@@ -40,6 +40,7 @@
  *   gcc -shared -fPIC -O2 -o libprinterstub.so stubs/<the .c files>
  */
 #define _GNU_SOURCE
+#include <ctype.h>
 #include <dlfcn.h>
 #include <limits.h>
 #include <stdarg.h>
@@ -947,6 +948,40 @@ static int32_t ftp_find(struct block *b, const char *name)
     return found;
 }
 
+/* The driver keeps FTP connections apart from the pending settings: every
+   change to a connection is written to the printer's settings.txt at once
+   (the FTP page takes the list as saved right after an edit). */
+static int is_ftp_line(const char *line)
+{
+    return !strncmp(line, "FTP.", 4) && isdigit((unsigned char)line[4]);
+}
+
+static BOOL32 ftp_store(struct block *b)
+{
+    char path[PATH_MAX];
+    char *text;
+    if (!printer_path(path, b->printer, "settings.txt") || !(text = read_file(path)))
+        return 0;
+    struct strbuf sb = {0};
+    const char *cursor = text, *line;
+    size_t n;
+    while (next_line(&cursor, &line, &n))
+        if (!is_ftp_line(line)) {
+            sb_add(&sb, line, n);
+            sb_add(&sb, "\n", 1);
+        }
+    cursor = b->text;
+    while (next_line(&cursor, &line, &n))
+        if (is_ftp_line(line)) {
+            sb_add(&sb, line, n);
+            sb_add(&sb, "\n", 1);
+        }
+    BOOL32 ok = sb.data && write_file(path, sb.data);
+    free(sb.data);
+    free(text);
+    return ok;
+}
+
 /* A field of an existing connection; a field never set reads as ""/0. */
 static BOOL32 ftp_get_text(void *h, int32_t id, const char *field, wchar16 *buf, int32_t *len)
 {
@@ -968,7 +1003,7 @@ static BOOL32 ftp_set_text(void *h, int32_t id, const char *field, const wchar16
     if (!b || !ftp_exists(b, id))
         return 0;
     ftp_key(key, sizeof key, id, field);
-    return set_text_w(b, key, value);
+    return set_text_w(b, key, value) && ftp_store(b);
 }
 
 static BOOL32 ftp_get_int(void *h, int32_t id, const char *field, int32_t *out)
@@ -992,7 +1027,7 @@ static BOOL32 ftp_set_int(void *h, int32_t id, const char *field, int32_t v)
     if (!b || !ftp_exists(b, id))
         return 0;
     ftp_key(key, sizeof key, id, field);
-    return block_set_int(b, key, v);
+    return block_set_int(b, key, v) && ftp_store(b);
 }
 
 #define FTP_TEXT(GET, SET, FIELD) \
@@ -1067,7 +1102,7 @@ EXPORT BOOL32 DeleteFTPConnection(void *h, int32_t id)
     block_remove_prefix(b, prefix);
     if (block_int(b, "FTPSelected") == id)
         block_set_int(b, "FTPSelected", 0);
-    return 1;
+    return ftp_store(b);
 }
 
 EXPORT int32_t GetSelectedFTPConnection(void *h)
@@ -1680,50 +1715,6 @@ EXPORT void *GlobalFree(void *p)
 {
     free(p);
     return NULL;
-}
-
-static char *read_ini(const wchar16 *file)
-{
-    char *f = to_utf8(file), path[PATH_MAX];
-    if (!f)
-        return NULL;
-    native_path(f, path);
-    free(f);
-    return read_file(path);
-}
-
-/* [section] key of the file, or the default; the number of chars copied.
-   (Section and key must be given: the program does not list names.) */
-EXPORT int32_t GetPrivateProfileStringW(const wchar16 *section, const wchar16 *key, const wchar16 *def,
-                                        wchar16 *buf, int32_t size, const wchar16 *file)
-{
-    if (!buf || size <= 0)
-        return 0;
-    char *s = to_utf8(section), *k = to_utf8(key), *d = to_utf8(def);
-    char *text = read_ini(file);
-    char *value = (text && s && k) ? ini_get(text, s, k) : NULL;
-    size_t need = to_utf16(value ? value : (d ? d : ""), buf, (size_t)size);
-    free(s);
-    free(k);
-    free(d);
-    free(text);
-    free(value);
-    return (int32_t)(need < (size_t)size ? need : (size_t)size - 1);
-}
-
-/* The number under [section] key: the default when missing, 0 when not a number. */
-EXPORT int32_t GetPrivateProfileIntW(const wchar16 *section, const wchar16 *key, int32_t def,
-                                     const wchar16 *file)
-{
-    char *s = to_utf8(section), *k = to_utf8(key);
-    char *text = read_ini(file);
-    char *value = (text && s && k) ? ini_get(text, s, k) : NULL;
-    int32_t result = value ? (int32_t)strtol(value, NULL, 10) : def;
-    free(s);
-    free(k);
-    free(text);
-    free(value);
-    return result;
 }
 
 /* Sets [section] key=value (value NULL removes the key, key NULL the section);

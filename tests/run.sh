@@ -6,4 +6,4 @@ dotnet build tests/PrinterManager.Tests -c Release -nologo
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all
 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/PrinterManager.Tests/bin/Release/net48/PrinterManager.Tests.dll -parallel none "$@"
+    tests/PrinterManager.Tests/bin/Release/net48/PrinterManager.Tests.dll -parallel none -noshadow "$@"

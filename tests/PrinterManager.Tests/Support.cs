@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -21,22 +22,28 @@ internal static class Support
         return dir;
     }
 
-    /// <summary>Points the driver stand-in at a fresh copy of the sample data; returns its folder.</summary>
+    /// <summary>Points the driver stand-in at a fresh copy of stubs/ (data and helpers); returns the data folder.</summary>
     public static string FreshDriverData()
     {
         string target = Path.Combine(Path.GetTempPath(), "pm-test-" + Guid.NewGuid().ToString("N"));
-        Copy(Path.Combine(RepositoryRoot(), "stubs", "data"), target);
-        Environment.SetEnvironmentVariable("PM_DRIVER_DATA", target);
-        return target;
+        Directory.CreateDirectory(target);
+        string stubs = Path.Combine(RepositoryRoot(), "stubs");
+        Process.Start("cp", "-r \"" + stubs + "/data\" \"" + stubs + "/helpers\" \"" + target + "\"").WaitForExit();
+        foreach (string folder in new[] { "tiff", "ocr", "debug", "logs" })
+            Directory.CreateDirectory(Path.Combine("/tmp/pm-out", folder));
+        File.WriteAllText("/tmp/pm-out/sharepoint.log", string.Empty);
+        string data = Path.Combine(target, "data");
+        Environment.SetEnvironmentVariable("PM_DRIVER_DATA", data);
+        return data;
     }
 
-    private static void Copy(string source, string target)
+    /// <summary>A value of the printer's settings file in the driver stand-in's data.</summary>
+    public static string Setting(string data, string printer, string key)
     {
-        Directory.CreateDirectory(target);
-        foreach (string file in Directory.GetFiles(source))
-            File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
-        foreach (string dir in Directory.GetDirectories(source))
-            Copy(dir, Path.Combine(target, Path.GetFileName(dir)));
+        foreach (string line in File.ReadAllLines(Path.Combine(data, "printers", printer, "settings.txt")))
+            if (line.StartsWith(key + "="))
+                return line.Substring(key.Length + 1);
+        return null;
     }
 
     public static T Get<T>(object owner, string name)
@@ -63,11 +70,33 @@ internal static class Support
         return form;
     }
 
-    /// <summary>Runs action; answers each modal window it opens with the next result; returns their texts.</summary>
-    public static List<string> Answer(Action action, params DialogResult[] answers)
+    public static T Page<T>(SettingsForm form) where T : UserControl
+    {
+        return Get<UserControl[]>(form, "pages").OfType<T>().Single();
+    }
+
+    public static void Click(object owner, string button)
+    {
+        Get<Button>(owner, button).PerformClick();
+    }
+
+    /// <summary>Answers a modal window with a result.</summary>
+    public static Action<Form> Reply(DialogResult result)
+    {
+        return form => form.DialogResult = result;
+    }
+
+    /// <summary>Answers a modal window by running steps on it once its loop runs.</summary>
+    public static Action<Form> Later(Action<Form> steps)
+    {
+        return form => form.BeginInvoke(new Action(() => steps(form)));
+    }
+
+    /// <summary>Runs action; hands each modal window it opens to the next handler (else Cancel); returns their texts.</summary>
+    public static List<string> Modal(Action action, params Action<Form>[] handlers)
     {
         List<string> texts = new List<string>();
-        Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+        Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
         HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
         Timer timer = new Timer();
         timer.Interval = 50;
@@ -80,7 +109,7 @@ internal static class Support
                 seen.Add(form);
                 FieldInfo message = form.GetType().GetField("msgbox_text", Members);
                 texts.Add(message != null ? (string)message.GetValue(form) : form.Text);
-                form.DialogResult = queue.Count > 0 ? queue.Dequeue() : DialogResult.Cancel;
+                (queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel))(form);
             }
         };
         timer.Start();
