@@ -45,11 +45,6 @@ public class MainWindowTests
         }
     }
 
-    private static void ClickSidebarItem(Sidebar sidebar, int index)
-    {
-        Support.Call(sidebar, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 60, index * 40 + 20, 0));
-    }
-
     [Fact]
     public void SidebarRefusesToLeaveAPageThatCannotApply()
     {
@@ -59,13 +54,13 @@ public class MainWindowTests
             Sidebar sidebar = Support.Get<Sidebar>(form, "sidebar");
             TextBox folder = Support.Get<TextBox>(Support.Page<SettingsPanel2>(form), "txtOutputFolderPath");
             folder.Text = @"relative\folder";
-            var texts = Support.Modal(() => ClickSidebarItem(sidebar, 3), Support.Reply(DialogResult.OK));
+            var texts = Support.Modal(() => Support.ClickSidebarItem(form, 3), Support.Reply(DialogResult.OK));
             Assert.Single(texts);
             Assert.Equal(0, sidebar.GetSelectedIndex());
             Assert.True(Support.Page<SettingsPanel2>(form).Visible);
 
             folder.Text = @"\\tmp\pm-out\tiff\";
-            ClickSidebarItem(sidebar, 3);
+            Support.ClickSidebarItem(form, 3);
             Assert.Equal(3, sidebar.GetSelectedIndex());
             Assert.True(Support.Page<ConfigurationPanel>(form).Visible);
             Assert.False(Support.Page<SettingsPanel2>(form).Visible);

@@ -75,6 +75,12 @@ internal static class Support
         return Get<UserControl[]>(form, "pages").OfType<T>().Single();
     }
 
+    /// <summary>Picks a page in the sidebar, as a click on its item does.</summary>
+    public static void ClickSidebarItem(SettingsForm form, int index)
+    {
+        Call(Get<Sidebar>(form, "sidebar"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 60, index * 40 + 20, 0));
+    }
+
     public static void Click(object owner, string button)
     {
         Get<Button>(owner, button).PerformClick();

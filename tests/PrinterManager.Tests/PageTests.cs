@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+/// <summary>Each page of SettingsForm: load the chosen printer, edit, Apply, read the stored value back.</summary>
+public class PageTests
+{
+    private static void Apply(SettingsForm form)
+    {
+        Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
+        Support.Click(form, "applyButton");
+        Assert.False(Support.Get<Button>(form, "applyButton").Enabled);
+    }
+
+    [Fact]
+    public void OutputPageStoresFolderAndOptions()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            SettingsPanel2 page = Support.Page<SettingsPanel2>(form);
+            Support.Get<TextBox>(page, "txtOutputFolderPath").Text = @"\\tmp\pm-out\tiff\";
+            Support.Get<CheckBox>(page, "chkConvertMetafileToPDF").Checked = false;
+            Apply(form);
+            Assert.Equal(@"\\tmp\pm-out\tiff\", Support.Setting(data, "BlackIce PDF", "OutputDirectory"));
+            Assert.Equal("0", Support.Setting(data, "BlackIce PDF", "StartApplication"));
+        }
+    }
+
+    [Theory]
+    [InlineData(@"C:\out", false)]
+    [InlineData("/tmp/pm-out", false)]
+    [InlineData(@"relative\out", false)]
+    [InlineData(@"\\tmp\pm-out", true)]
+    public void OutputFolderMustBeAWritableUncPath(string folder, bool valid)
+    {
+        Support.FreshDriverData();
+        bool result = true;
+        var texts = Support.Modal(() => result = PrinterNativeApi.ValidateOutputDirectory("Output folder", ref folder), Support.Reply(DialogResult.OK));
+        Assert.Equal(valid, result);
+        Assert.Equal(valid ? 0 : 1, texts.Count);
+    }
+
+    [Fact]
+    public void SchedulerButtonRegistersTheDriverAndReloads()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            PrinterNativeApi.PrinterProfile before = form.CurrentProfile;
+            Support.Click(Support.Page<SettingsPanel2>(form), "btnResetScheduler");
+            Assert.Contains("BlackIce PDF", File.ReadAllText(Path.Combine(data, "register.log")));
+            Assert.NotSame(before, form.CurrentProfile);
+        }
+    }
+
+    [Fact]
+    public void DefaultProfilePageAppliesTheChosenProfile()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            SettingsPanel page = Support.Page<SettingsPanel>(form);
+            ComboBox profiles = Support.Get<ComboBox>(page, "profileComboBox");
+            Assert.Equal("Office PDF", profiles.Text);
+            profiles.SelectedItem = "Archive TIFF";
+            Assert.StartsWith("Black and white", Support.Get<TextBox>(page, "notesTextBox").Text);
+            Apply(form);
+            Assert.Equal("Archive TIFF", File.ReadAllText(Path.Combine(data, "printers", "BlackIce PDF", "last-profile.txt")).Trim());
+            Assert.Equal("200", Support.Setting(data, "BlackIce PDF", "XDPI"));
+        }
+    }
+
+    [Fact]
+    public void EmailPageStoresTheSmtpDialogsSettings()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.ClickSidebarItem(form, 3);
+            ConfigurationPanel page = Support.Page<ConfigurationPanel>(form);
+            Support.Get<TextBox>(page, "toTextBox").Text = "archive@example.com";
+            var texts = Support.Modal(() => Support.Click(page, "smtpSettingsButton"), Support.Later(dialog =>
+            {
+                Assert.Equal("smtp.example.com", Support.Get<TextBox>(dialog, "priSvcTb").Text);
+                Support.Get<TextBox>(dialog, "priSvcTb").Text = "mail.example.org";
+                Support.Get<TextBox>(dialog, "priPortTb").Text = "2525";
+                Support.Get<TextBox>(dialog, "priTsmpsAdrTb").Text = "scanner@example.org";
+                Support.Click(dialog, "priSaveBtn");
+            }));
+            Assert.Single(texts);
+            Apply(form);
+            Assert.Equal("archive@example.com", Support.Setting(data, "BlackIce PDF", "EmailTo"));
+            Assert.Equal("mail.example.org", Support.Setting(data, "BlackIce PDF", "SMTPServerName"));
+            Assert.Equal("2525", Support.Setting(data, "BlackIce PDF", "SMTPServerPort"));
+            Assert.Equal("scanner@example.org", Support.Setting(data, "BlackIce PDF", "SMTPSenderEmail"));
+        }
+    }
+
+    [Fact]
+    public void SmtpDialogRefusesBadInput()
+    {
+        Support.FreshDriverData();
+        using (ConnectionForm dialog = new ConnectionForm())
+        {
+            dialog.Client = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
+            dialog.Profile.Title = "smtp.example.com";
+            dialog.Profile.Suffix = "user";
+            dialog.Profile.Prefix = "sender@example.com";
+            dialog.Profile.Template = "secret";
+            dialog.Show();
+            TextBox port = Support.Get<TextBox>(dialog, "priPortTb");
+            TextBox sender = Support.Get<TextBox>(dialog, "priTsmpsAdrTb");
+            TextBox confirm = Support.Get<TextBox>(dialog, "priPwdAckTb");
+            List<string> texts = new List<string>();
+            port.Text = "70000";
+            texts.AddRange(Support.Modal(() => Support.Click(dialog, "priSaveBtn"), Support.Reply(DialogResult.OK)));
+            port.Text = "25";
+            sender.Text = "not an address";
+            texts.AddRange(Support.Modal(() => Support.Click(dialog, "priSaveBtn"), Support.Reply(DialogResult.OK)));
+            sender.Text = "sender@example.com";
+            confirm.Text = "other";
+            texts.AddRange(Support.Modal(() => Support.Click(dialog, "priSaveBtn"), Support.Reply(DialogResult.OK)));
+            Assert.Equal(new[] { "Номер порта должен быть от 1 до 65535.", "Адрес сервера должен быть адресом электронной почты.", "Пароли не совпадают." }, texts);
+            Assert.Equal(DialogResult.None, dialog.DialogResult);
+            Assert.Equal("sender@example.com", dialog.Profile.Prefix);
+        }
+    }
+
+    private static Action<Form> FillConnection(string name, string address)
+    {
+        return Support.Later(dialog =>
+        {
+            Support.Get<TextBox>(dialog, "txtName").Text = name;
+            Support.Get<TextBox>(dialog, "txtAddress").Text = address;
+            Support.Click(dialog, "btnOk");
+        });
+    }
+
+    [Fact]
+    public void FtpConnectionsAreAddedEditedAndDeleted()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.ClickSidebarItem(form, 5);
+            ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
+            ListBox connections = Support.Get<ListBox>(page, "printer_lists");
+
+            Support.Modal(() => Support.Click(page, "button1"), FillConnection("Test FTP", "ftp.test.example"));
+            Assert.Contains("Test FTP", connections.Items.Cast<string>());
+            Assert.Equal("Test FTP", Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
+            Assert.Equal("21", Support.Setting(data, "BlackIce PDF", "FTP.3.Port"));
+
+            connections.SelectedItem = "Test FTP";
+            Support.Modal(() => Support.Click(page, "button4"), FillConnection("Test FTP", "ftp2.test.example"));
+            Assert.Equal("ftp2.test.example", Support.Setting(data, "BlackIce PDF", "FTP.3.Address"));
+
+            connections.SelectedItem = "Test FTP";
+            Support.Modal(() => Support.Click(page, "button3"), Support.Reply(DialogResult.Yes));
+            Assert.DoesNotContain("Test FTP", connections.Items.Cast<string>());
+            Assert.Null(Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
+        }
+    }
+
+    [Fact]
+    public void FtpConnectionDialogRefusesBadInput()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm2 dialog = new SettingsForm2(new PrinterNativeApi.PrinterProfile("BlackIce PDF")))
+        {
+            dialog.Show();
+            TextBox port = Support.Get<TextBox>(dialog, "txtPort");
+            Support.Get<TextBox>(dialog, "txtAddress").Text = "ftp.test.example";
+            List<string> texts = new List<string>();
+            foreach (string name in new[] { "", "Office FTP" })
+            {
+                Support.Get<TextBox>(dialog, "txtName").Text = name;
+                texts.AddRange(Support.Modal(() => Support.Click(dialog, "btnOk"), Support.Reply(DialogResult.OK)));
+            }
+            Support.Get<TextBox>(dialog, "txtName").Text = "New FTP";
+            port.Text = "0";
+            texts.AddRange(Support.Modal(() => Support.Click(dialog, "btnOk"), Support.Reply(DialogResult.OK)));
+            Assert.Equal(3, texts.Distinct().Count());
+            Assert.Equal(DialogResult.None, dialog.DialogResult);
+        }
+    }
+
+    [Fact]
+    public void FtpConnectionTestRunsTheDriversFtpProgram()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.ClickSidebarItem(form, 5);
+            ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
+            Support.Get<ListBox>(page, "printer_lists").SelectedItem = "Office FTP";
+            var texts = Support.Modal(() => Support.Click(page, "button4"), Support.Later(dialog =>
+            {
+                Support.Click(dialog, "btnTest");
+                dialog.DialogResult = DialogResult.Cancel;
+            }), Support.Reply(DialogResult.OK));
+            Assert.Equal("The connection test was successful.", texts[1]);
+            Assert.Contains("Software\\PrinterManager\\FTP\\BlackIce PDF", File.ReadAllText(Path.Combine(data, "helpers.log")));
+        }
+    }
+
+    [Fact]
+    public void SharePointPageStoresServer()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            SecurityPage page = Support.Page<SecurityPage>(form);
+            Assert.Equal("sharepoint.example.com", Support.Get<TextBox>(page, "serverTextBox").Text);
+            Support.Get<TextBox>(page, "serverTextBox").Text = "sp.example.org";
+            Support.Get<CheckBox>(page, "silentCheckBox").Checked = true;
+            Apply(form);
+            Assert.Equal("sp.example.org", Support.Setting(data, "BlackIce PDF", "SharePointServer"));
+            Assert.Equal("1", Support.Setting(data, "BlackIce PDF", "SharePointSilent"));
+        }
+    }
+
+    [Fact]
+    public void OcrPageStoresLanguagesAndArea()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            NetworkPage page = Support.Page<NetworkPage>(form);
+            Support.Get<TextBox>(page, "languagesTextBox").Text = "English,French";
+            Support.Get<NumericUpDown>(page, "areaWidthNumericUpDown").Value = 120;
+            Apply(form);
+            Assert.Equal("English,French", Support.Setting(data, "BlackIce PDF", "OCRLanguages"));
+            Assert.Equal("120", Support.Setting(data, "BlackIce PDF", "OCRAreaWidth"));
+        }
+    }
+
+    [Fact]
+    public void BarcodePageStoresValueAndSource()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            DatabasePage page = Support.Page<DatabasePage>(form);
+            Assert.Equal("EAN-13", Support.Get<TextBox>(page, "barcodeTypeTextBox").Text);
+            Support.Get<TextBox>(page, "barcodeValueTextBox").Text = "5901234123457";
+            Support.Get<ComboBox>(page, "valueSourceComboBox").SelectedIndex = 0;
+            Apply(form);
+            Assert.Equal("5901234123457", Support.Setting(data, "BlackIce PDF", "BarcodeValue"));
+            Assert.Equal("0", Support.Setting(data, "BlackIce PDF", "BarcodeValueSource"));
+            Assert.Contains("BARCODEVALUESOURCE=0", File.ReadAllText(Path.Combine(data, "printers", "BlackIce PDF", "AltiDEVMODE.ini")));
+        }
+    }
+
+    [Fact]
+    public void AgentPrintersAreAddedRenamedAndDeleted()
+    {
+        string data = Support.FreshDriverData();
+        string agents = Path.Combine(data, "agents.txt");
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.ClickSidebarItem(form, 7);
+            ShortcutsPage page = Support.Page<ShortcutsPage>(form);
+            ListBox list = Support.Get<ListBox>(page, "agentPrintersListBox");
+            TextBox name = Support.Get<TextBox>(page, "nameTextBox");
+
+            name.Text = "Test Agent";
+            Support.Click(page, "addButton");
+            Assert.Contains("Test Agent\tBlackIce PDF Driver\tBlackIce PDF", File.ReadAllText(agents));
+            Assert.Contains("Test Agent", list.Items.Cast<string>());
+
+            list.SelectedItem = "Test Agent";
+            name.Text = "Renamed Agent";
+            Support.Click(page, "renameButton");
+            Assert.Contains("Renamed Agent", list.Items.Cast<string>());
+            Assert.DoesNotContain("Test Agent", File.ReadAllText(agents));
+
+            list.SelectedItem = "Renamed Agent";
+            Support.Modal(() => Support.Click(page, "deleteButton"), Support.Reply(DialogResult.Yes));
+            Assert.DoesNotContain("Renamed Agent", File.ReadAllText(agents));
+
+            name.Text = "Accounting PDF";
+            var texts = Support.Modal(() => Support.Click(page, "addButton"), Support.Reply(DialogResult.OK));
+            Assert.Single(texts);
+            Assert.Equal(2, list.Items.Count);
+            Assert.False(Support.Get<Button>(form, "applyButton").Enabled);
+        }
+    }
+
+    [Fact]
+    public void SummaryPageShowsTheChosenPrinter()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            ListView summary = Support.Get<ListView>(Support.Page<BackupPage>(form), "summaryListView");
+            Assert.Contains(summary.Items.Cast<ListViewItem>(), row => row.SubItems[1].Text == "BlackIce PDF Driver");
+            Support.Get<ComboBox>(form, "printerComboBox").SelectedItem = "BlackIce TIFF";
+            Assert.Contains(summary.Items.Cast<ListViewItem>(), row => row.SubItems[1].Text == "BlackIce TIFF Driver");
+        }
+    }
+
+    [Fact]
+    public void DebugLoggingPageStoresTheSwitch()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<CheckBox>(Support.Page<AdvancedPage>(form), "debugLoggingCheckBox").Checked = false;
+            Apply(form);
+            Assert.Equal("0", Support.Setting(data, "BlackIce PDF", "DebugLogging"));
+        }
+    }
+
+    [Fact]
+    public void PagesRefuseInvalidValues()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<TextBox>(Support.Page<SecurityPage>(form), "logFileTextBox").Text = @"\\tmp\pm-out\missing.log";
+            Support.Get<TextBox>(Support.Page<NetworkPage>(form), "outputDirTextBox").Text = @"C:\ocr";
+            Support.Get<TextBox>(Support.Page<DatabasePage>(form), "barcodeValueTextBox").Text = "ABC";
+            Support.Get<TextBox>(Support.Page<AdvancedPage>(form), "logDirTextBox").Text = "/tmp/pm-out/debug";
+            foreach (IConfigurable page in new IConfigurable[] { Support.Page<SecurityPage>(form), Support.Page<NetworkPage>(form), Support.Page<DatabasePage>(form), Support.Page<AdvancedPage>(form) })
+            {
+                bool result = true;
+                var texts = Support.Modal(() => result = page.CanApply(), Support.Reply(DialogResult.OK));
+                Assert.False(result, page.GetType().Name);
+                Assert.Single(texts);
+            }
+        }
+    }
+}
