@@ -163,6 +163,10 @@ public class PageTests
             Support.Modal(() => Support.Click(page, "button3"), Support.Reply(DialogResult.Yes));
             Assert.DoesNotContain("Test FTP", connections.Items.Cast<string>());
             Assert.Null(Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
+
+            connections.SelectedItem = "Backup FTPS";
+            Apply(form);
+            Assert.Equal("2", Support.Setting(data, "BlackIce PDF", "FTPSelected"));
         }
     }
 
