@@ -1,7 +1,7 @@
 /*
  * libprinterstub.so: a native stand-in for the BlackIce printer driver DLLs
  * (BlackIceDEVMODE.dll, Mydll_NT.dll) and for the Windows API functions that
- * Printer Manager calls (kernel32: INI functions and GlobalFree; winspool.drv:
+ * Printer Manager calls (kernel32: WritePrivateProfileStringW and GlobalFree; winspool.drv:
  * GetDefaultPrinterW, DocumentPropertiesW; User32: GetWindowLong, SetWindowLong).
  * The program's App.config maps each of those DllImport names to this library
  * on Linux. It exports only the functions the program calls.
