@@ -4,5 +4,5 @@
 # (true/false) and, for drivers from version 1440 on, the sender address.
 # Takes its arguments, notes the call in $PM_DRIVER_DATA/helpers.log when that
 # variable is set, and exits 0 (success).
-[ -n "$PM_DRIVER_DATA" ] && echo "email-setup.sh $*" >> "$PM_DRIVER_DATA/helpers.log" 2>/dev/null
+[ -n "$PM_DRIVER_DATA" ] && printf '%s\n' "email-setup.sh $*" >> "$PM_DRIVER_DATA/helpers.log" 2>/dev/null
 exit 0

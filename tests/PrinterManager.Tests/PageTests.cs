@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -197,18 +200,66 @@ public class PageTests
     public void FtpConnectionTestRunsTheDriversFtpProgram()
     {
         string data = Support.FreshDriverData();
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        new Thread(() => ServeFtpLogins(listener, "ftp-secret")) { IsBackground = true }.Start();
         using (SettingsForm form = Support.OpenSettingsForm())
         {
             Support.ClickSidebarItem(form, 5);
             ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
             Support.Get<ListBox>(page, "printer_lists").SelectedItem = "Office FTP";
-            var texts = Support.Modal(() => Support.Click(page, "button4"), Support.Later(dialog =>
-            {
-                Support.Click(dialog, "btnTest");
-                dialog.DialogResult = DialogResult.Cancel;
-            }), Support.Reply(DialogResult.OK));
+            List<string> texts = new List<string>();
+            foreach (string password in new[] { null, "wrong-secret" })
+                texts.AddRange(Support.Modal(() => Support.Click(page, "button4"), Support.Later(dialog =>
+                {
+                    Support.Get<TextBox>(dialog, "txtAddress").Text = "127.0.0.1";
+                    Support.Get<TextBox>(dialog, "txtPort").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+                    if (password != null)
+                        Support.Get<TextBox>(dialog, "txtPassword").Text = Support.Get<TextBox>(dialog, "txtPassword2").Text = password;
+                    Support.Click(dialog, "btnTest");
+                    dialog.DialogResult = DialogResult.Cancel;
+                }), Support.Reply(DialogResult.OK)));
+            listener.Stop();
             Assert.Equal("The connection test was successful.", texts[1]);
+            Assert.Equal("The connection test failed. Error code: 4", texts[3]);
             Assert.Contains("Software\\PrinterManager\\FTP\\BlackIce PDF", File.ReadAllText(Path.Combine(data, "helpers.log")));
+        }
+    }
+
+    /// <summary>A plain FTP endpoint: greets, and accepts a login with the given password.</summary>
+    private static void ServeFtpLogins(TcpListener listener, string password)
+    {
+        try
+        {
+            while (true)
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (StreamReader reader = new StreamReader(client.GetStream()))
+                using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    writer.WriteLine("220 ready");
+                    reader.ReadLine();
+                    writer.WriteLine("331 password please");
+                    writer.WriteLine(reader.ReadLine() == "PASS " + password ? "230 logged in" : "530 login refused");
+                }
+        }
+        catch (SocketException)
+        {
+        }
+    }
+
+    [Fact]
+    public void PrintingTipsLinkStartsTheDriversProgram()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            LinkLabel link = Support.Get<LinkLabel>(Support.Page<SettingsPanel2>(form), "lkbPrintingTips");
+            Support.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            string log = Path.Combine(data, "helpers.log");
+            for (int i = 0; i < 50 && !(File.Exists(log) && File.ReadAllText(log).Contains("ScriptPDFtoFile")); i++)
+                Thread.Sleep(100);
+            Assert.Contains("ScriptPDFtoFile", File.ReadAllText(log));
+            Assert.False(form.IsDisposed);
         }
     }
 

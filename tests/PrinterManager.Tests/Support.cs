@@ -13,6 +13,7 @@ using Xunit;
 internal static class Support
 {
     private const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+    private static readonly string SystemPath = Environment.GetEnvironmentVariable("PATH");
 
     public static string RepositoryRoot()
     {
@@ -22,7 +23,7 @@ internal static class Support
         return dir;
     }
 
-    /// <summary>Points the driver stand-in at a fresh copy of stubs/ (data and helpers); returns the data folder.</summary>
+    /// <summary>Points the driver stand-in at a fresh copy of stubs/ (data and helpers, on PATH); returns the data folder.</summary>
     public static string FreshDriverData()
     {
         string target = Path.Combine(Path.GetTempPath(), "pm-test-" + Guid.NewGuid().ToString("N"));
@@ -34,6 +35,7 @@ internal static class Support
         File.WriteAllText("/tmp/pm-out/sharepoint.log", string.Empty);
         string data = Path.Combine(target, "data");
         Environment.SetEnvironmentVariable("PM_DRIVER_DATA", data);
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(target, "helpers") + ":" + SystemPath);
         return data;
     }
 
