@@ -8,7 +8,7 @@
 # read, 2: cannot connect, 3: no 220 greeting, 4: login refused.
 [ -n "$PM_DRIVER_DATA" ] && printf '%s\n' "ftp.sh $*" >> "$PM_DRIVER_DATA/helpers.log" 2>/dev/null
 key=$(printf '%s' "$1" | tr '\\' '/' | tr '[:upper:]' '[:lower:]')
-file="$HOME/.mono/registry/CurrentUser/$key/values.xml"
+file=~/".mono/registry/CurrentUser/$key/values.xml"
 # Mono writes the key's file a few seconds after the values are set.
 for i in $(seq 100); do
     grep -qs '</values>' "$file" && break
