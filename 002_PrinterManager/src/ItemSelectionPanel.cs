@@ -163,7 +163,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
 
     public void ResetToSaved()
     {
-        initial_enabled = enable_checkbox.Checked;
+        enable_checkbox.Checked = initial_enabled;
         if (initial_selection != string.Empty)
         {
             printer_lists.SelectedItem = initial_selection;

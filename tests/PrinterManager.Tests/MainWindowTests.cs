@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -86,6 +87,53 @@ public class MainWindowTests
         Assert.Equal(answer == DialogResult.Cancel, form.Visible);
         Assert.Equal(answer != DialogResult.No, !openFolder.Checked);
         form.Dispose();
+    }
+
+    [Fact]
+    public void CancelledPrinterSwitchKeepsThePrinterAndItsChanges()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            ComboBox printers = Support.Get<ComboBox>(form, "printerComboBox");
+            CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOutputDataFiles");
+            openFolder.Checked = false;
+            var texts = Support.Modal(() => printers.SelectedItem = "BlackIce TIFF", Support.Reply(DialogResult.Cancel));
+            Assert.Single(texts);
+            Assert.Equal("BlackIce PDF", printers.SelectedItem);
+            Assert.Equal("BlackIce PDF", form.CurrentProfile.GetPrinterName());
+            Assert.False(openFolder.Checked);
+        }
+    }
+
+    /// <summary>A page whose ApplyChanges fails.</summary>
+    private sealed class FailingPage : UserControl, IConfigurable
+    {
+        public void AddChanged(EventHandler handler) { }
+        public void AddApplied(EventHandler handler) { }
+        public void AddItemChanged(EventHandler<ItemChangedArgs> handler) { }
+        public void AddPropertiesRequested(EventHandler handler) { }
+        public void LoadProfile(PrinterNativeApi.PrinterProfile profile, bool storeAsOriginal) { }
+        public bool HasChanges() { return true; }
+        public bool CanApply() { return true; }
+        public void ApplyChanges() { throw new InvalidOperationException("The page could not apply."); }
+        public void ResetToSaved() { }
+        public string GetChangeDescription() { return string.Empty; }
+    }
+
+    [Fact]
+    public void ApplySavesNothingWhenAPageFails()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage();
+            Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOutputDataFiles").Checked = false;
+            var texts = Support.Modal(() => Support.Click(form, "applyButton"), Support.Reply(DialogResult.OK));
+            Assert.Equal(new[] { "The page could not apply." }, texts);
+            Assert.Equal("1", Support.Setting(data, "BlackIce PDF", "OpenOutputFolder"));
+            Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
+        }
     }
 
     [Fact]

@@ -77,8 +77,10 @@ public class PageTests
         }
     }
 
-    [Fact]
-    public void EmailPageStoresTheSmtpDialogsSettings()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void EmailPageStoresTheSmtpDialogsSettings(bool sendInEmail)
     {
         string data = Support.FreshDriverData();
         using (SettingsForm form = Support.OpenSettingsForm())
@@ -95,7 +97,11 @@ public class PageTests
                 Support.Click(dialog, "priSaveBtn");
             }));
             Assert.Single(texts);
+            Support.Get<TextBox>(page, "logDirTextBox").Text = @"\\tmp\pm-out\debug\";
+            Support.Get<CheckBox>(page, "sendInEmailCheckBox").Checked = sendInEmail;
             Apply(form);
+            Assert.Equal(sendInEmail ? "1" : "0", Support.Setting(data, "BlackIce PDF", "SendInEmail"));
+            Assert.Equal(@"\\tmp\pm-out\debug\", Support.Setting(data, "BlackIce PDF", "EmailLogDir"));
             Assert.Equal("archive@example.com", Support.Setting(data, "BlackIce PDF", "EmailTo"));
             Assert.Equal("mail.example.org", Support.Setting(data, "BlackIce PDF", "SMTPServerName"));
             Assert.Equal("2525", Support.Setting(data, "BlackIce PDF", "SMTPServerPort"));
@@ -133,6 +139,24 @@ public class PageTests
         }
     }
 
+    [Fact]
+    public void SmtpDialogBoxesStandBesideTheirCaptions()
+    {
+        Support.FreshDriverData();
+        using (ConnectionForm dialog = new ConnectionForm())
+        {
+            dialog.Client = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
+            dialog.Show();
+            var boxes = new Dictionary<string, string> { { "Сервис:", "priSvcTb" }, { "Порт:", "priPortTb" }, { "Пользователь:", "priUsrTb" },
+                { "Пароль:", "priPwdTb" }, { "Подтверж:", "priPwdAckTb" }, { "Сервер 1С ТСМПС:", "priTsmpsAdrTb" } };
+            foreach (var caption in boxes)
+            {
+                Label label = dialog.Controls.OfType<Label>().Single(control => control.Text == caption.Key);
+                Assert.InRange(label.Top - Support.Get<TextBox>(dialog, caption.Value).Top, 0, 10);
+            }
+        }
+    }
+
     private static Action<Form> FillConnection(string name, string address)
     {
         return Support.Later(dialog =>
@@ -166,6 +190,11 @@ public class PageTests
             Support.Modal(() => Support.Click(page, "button3"), Support.Reply(DialogResult.Yes));
             Assert.DoesNotContain("Test FTP", connections.Items.Cast<string>());
             Assert.Null(Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
+
+            CheckBox upload = Support.Get<CheckBox>(page, "enable_checkbox");
+            upload.Checked = false;
+            ((IConfigurable)page).ResetToSaved();
+            Assert.True(upload.Checked);
 
             connections.SelectedItem = "Backup FTPS";
             Apply(form);
@@ -202,14 +231,14 @@ public class PageTests
         string data = Support.FreshDriverData();
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
-        new Thread(() => ServeFtpLogins(listener, "ftp-secret")) { IsBackground = true }.Start();
+        new Thread(() => ServeFtpLogins(listener, "ftp-secret", "пароль")) { IsBackground = true }.Start();
         using (SettingsForm form = Support.OpenSettingsForm())
         {
             Support.ClickSidebarItem(form, 5);
             ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
             Support.Get<ListBox>(page, "printer_lists").SelectedItem = "Office FTP";
             List<string> texts = new List<string>();
-            foreach (string password in new[] { null, "wrong-secret" })
+            foreach (string password in new[] { null, "wrong-secret", "пароль" })
                 texts.AddRange(Support.Modal(() => Support.Click(page, "button4"), Support.Later(dialog =>
                 {
                     Support.Get<TextBox>(dialog, "txtAddress").Text = "127.0.0.1";
@@ -222,12 +251,13 @@ public class PageTests
             listener.Stop();
             Assert.Equal("The connection test was successful.", texts[1]);
             Assert.Equal("The connection test failed. Error code: 4", texts[3]);
+            Assert.Equal("The connection test was successful.", texts[5]);
             Assert.Contains("Software\\PrinterManager\\FTP\\BlackIce PDF", File.ReadAllText(Path.Combine(data, "helpers.log")));
         }
     }
 
-    /// <summary>A plain FTP endpoint: greets, and accepts a login with the given password.</summary>
-    private static void ServeFtpLogins(TcpListener listener, string password)
+    /// <summary>A plain FTP endpoint: greets, and accepts a login with one of the given passwords.</summary>
+    private static void ServeFtpLogins(TcpListener listener, params string[] passwords)
     {
         try
         {
@@ -239,7 +269,8 @@ public class PageTests
                     writer.WriteLine("220 ready");
                     reader.ReadLine();
                     writer.WriteLine("331 password please");
-                    writer.WriteLine(reader.ReadLine() == "PASS " + password ? "230 logged in" : "530 login refused");
+                    string login = reader.ReadLine();
+                    writer.WriteLine(passwords.Any(password => login == "PASS " + password) ? "230 logged in" : "530 login refused");
                 }
         }
         catch (SocketException)

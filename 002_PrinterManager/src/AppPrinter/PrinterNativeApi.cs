@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
@@ -2362,7 +2363,7 @@ public sealed class PrinterNativeApi
 
     public static String EncodeHexText(String sKey)
     {
-        char[] bChars = new char[256];
+        char[] bChars;
         char[] hexValues = new char[2] { '0', '0' };
         string hex = "0123456789ABCDEF";
         int bA = 165;
@@ -2371,6 +2372,12 @@ public sealed class PrinterNativeApi
         {
             return string.Empty;
         }
+        // Two hex digits hold one byte: a text with characters above 255 is written as its UTF-8 bytes.
+        if (sKey.Any(c => c > 255))
+        {
+            sKey = new string(Array.ConvertAll(Encoding.UTF8.GetBytes(sKey), b => (char)b));
+        }
+        bChars = new char[2 * sKey.Length];
         for (int i = 0; i < sKey.Length; ++i)
         {          
             int value = (int)sKey[i];

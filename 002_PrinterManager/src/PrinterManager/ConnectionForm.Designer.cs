@@ -60,28 +60,28 @@ partial class ConnectionForm
         this.priSrvLabel.Text = @"Порт:";
 
         this.priUsrLabel.AutoSize = true;
-        this.priUsrLabel.Location = new System.Drawing.Point(12, 67);
+        this.priUsrLabel.Location = new System.Drawing.Point(12, 93);
         this.priUsrLabel.Name = "priUsrLabel";
         this.priUsrLabel.Size = new System.Drawing.Size(69, 13);
         this.priUsrLabel.TabIndex = 2;
         this.priUsrLabel.Text = @"Пользователь:";
 
         this.priPwdLabel.AutoSize = true;
-        this.priPwdLabel.Location = new System.Drawing.Point(12, 93);
+        this.priPwdLabel.Location = new System.Drawing.Point(12, 119);
         this.priPwdLabel.Name = "priPwdLabel";
         this.priPwdLabel.Size = new System.Drawing.Size(63, 13);
         this.priPwdLabel.TabIndex = 3;
         this.priPwdLabel.Text = @"Пароль:";
 
         this.priPortLabel.AutoSize = true;
-        this.priPortLabel.Location = new System.Drawing.Point(12, 119);
+        this.priPortLabel.Location = new System.Drawing.Point(12, 145);
         this.priPortLabel.Name = "priPortLabel";
         this.priPortLabel.Size = new System.Drawing.Size(56, 13);
         this.priPortLabel.TabIndex = 4;
         this.priPortLabel.Text = @"Подтверж:";
 
         this.priTsmpsAdrLabel.AutoSize = true;
-        this.priTsmpsAdrLabel.Location = new System.Drawing.Point(12, 145);
+        this.priTsmpsAdrLabel.Location = new System.Drawing.Point(12, 67);
         this.priTsmpsAdrLabel.Name = "priTsmpsAdrLabel";
         this.priTsmpsAdrLabel.Size = new System.Drawing.Size(92, 13);
         this.priTsmpsAdrLabel.TabIndex = 5;

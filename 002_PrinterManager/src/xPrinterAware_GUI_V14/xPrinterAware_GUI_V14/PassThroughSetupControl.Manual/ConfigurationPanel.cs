@@ -521,7 +521,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
             else
             {
                 PrinterNativeApi.SetEmailClientType(this.profile.GetDevModeHandle(), 1);
-                if (this.smtpOptions.Title == string.Empty)
+                if (this.smtpOptions.Title != this.originalSmtpOptions.Title)
                 {
                     PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.Title);
                 }
@@ -529,15 +529,15 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
                 {
                     PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Percentage.ToString());
                 }
-                if (this.smtpOptions.Prefix == string.Empty)
+                if (this.smtpOptions.Prefix != this.originalSmtpOptions.Prefix)
                 {
                     PrinterNativeApi.SetSMTPSenderEmail(this.profile.GetDevModeHandle(), this.smtpOptions.Prefix);
                 }
-                if (this.smtpOptions.Suffix == string.Empty)
+                if (this.smtpOptions.Suffix != this.originalSmtpOptions.Suffix)
                 {
                     PrinterNativeApi.SetSMTPServerUser(this.profile.GetDevModeHandle(), this.smtpOptions.Suffix);
                 }
-                if (this.smtpOptions.Template == string.Empty)
+                if (this.smtpOptions.Template != this.originalSmtpOptions.Template)
                 {
                     PrinterNativeApi.SetSMTPServerPwd(this.profile.GetDevModeHandle(), this.smtpOptions.Template);
                 }
@@ -561,27 +561,27 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
                     PrinterNativeApi.SetEmailAskForAddress(this.profile.GetDevModeHandle(), false);
                 }
             }
-            if (this.senderNameTextBox.Text == string.Empty)
+            if (this.senderNameTextBox.Text != this.originalSenderName)
             {
                 PrinterNativeApi.SetEmailSenderName(this.profile.GetDevModeHandle(), this.senderNameTextBox.Text);
             }
-            if (this.toTextBox.Text == string.Empty)
+            if (this.toTextBox.Text != this.originalTo)
             {
                 PrinterNativeApi.SetEmailTo(this.profile.GetDevModeHandle(), this.toTextBox.Text);
             }
-            if (this.ccTextBox.Text == string.Empty)
+            if (this.ccTextBox.Text != this.originalCc)
             {
                 PrinterNativeApi.SetEmailCc(this.profile.GetDevModeHandle(), this.ccTextBox.Text);
             }
-            if (this.bccTextBox.Text == string.Empty)
+            if (this.bccTextBox.Text != this.originalBcc)
             {
                 PrinterNativeApi.SetEmailBcc(this.profile.GetDevModeHandle(), this.bccTextBox.Text);
             }
-            if (this.subjectTextBox.Text == string.Empty)
+            if (this.subjectTextBox.Text != this.originalSubject)
             {
                 PrinterNativeApi.SetEmailSubject(this.profile.GetDevModeHandle(), this.subjectTextBox.Text);
             }
-            if ((this.bodyTextBox.Text == string.Empty))
+            if ((this.bodyTextBox.Text != this.originalBody))
             {
                 PrinterNativeApi.SetEmailBody(this.profile.GetDevModeHandle(), this.bodyTextBox.Text);
             }
@@ -589,14 +589,14 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
             PrinterNativeApi.SetContentBasedEmail(this.profile.GetDevModeHandle(), this.contentBasedCheckBox.Checked);
             PrinterNativeApi.SetSimpleContentBasedEmail(this.profile.GetDevModeHandle(), this.simpleContentBasedCheckBox.Checked);
             PrinterNativeApi.SetEmailLogging(this.profile.GetDevModeHandle(), this.loggingCheckBox.Checked);
-            if (this.logDirTextBox.Text == string.Empty)
+            if (this.loggingCheckBox.Checked || this.logDirTextBox.Text == string.Empty)
             {
                 PrinterNativeApi.SetEmailLogDir(this.profile.GetDevModeHandle(), this.logDirTextBox.Text);
             }
             if (this.profile.GetDriverVersion() >= 1440)
             {
                 PrinterNativeApi.SetEmailAuditLogging(this.profile.GetDevModeHandle(), this.auditLoggingCheckBox.Checked);
-                if (this.auditLogDirTextBox.Text == string.Empty)
+                if (this.auditLoggingCheckBox.Checked || this.auditLogDirTextBox.Text == string.Empty)
                 {
                     PrinterNativeApi.SetEmailAuditLogDir(this.profile.GetDevModeHandle(), this.auditLogDirTextBox.Text);
                 }

@@ -152,17 +152,21 @@ public sealed class SettingsForm : Form
         return result;
     }
 
-    private void ApplyAll()
+    private bool ApplyAll()
     {
+        bool result = true;
         foreach (UserControl page in pages)
             if (page != null)
                 try
                 {
                     ((IConfigurable)page).ApplyChanges();
                 }
-                catch
+                catch (Exception exception)
                 {
+                    MessageBox.Show(exception.Message, StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    result = false;
                 }
+        return result;
     }
 
     private void ResetAll()
@@ -213,7 +217,8 @@ public sealed class SettingsForm : Form
             case DialogResult.Yes:
                 if (!CanApplyAll())
                     return DialogResult.Cancel;
-                ApplyAll();
+                if (!ApplyAll())
+                    return DialogResult.Cancel;
                 PrinterNativeApi.SaveBlackIceDEVMODE(CurrentProfile.GetPrinterName(), CurrentProfile.GetDevModeHandle());
                 PrinterNativeApi.DeleteSaveAsDefOptions(CurrentProfile.GetDevModeHandle());
                 LoadProfile(CurrentProfile, true);
@@ -359,7 +364,13 @@ public sealed class SettingsForm : Form
     {
         try
         {
-            CommitChanges(true);
+            if (CommitChanges(true) == DialogResult.Cancel)
+            {
+                printerComboBox.SelectedIndexChanged -= new EventHandler(OnPrinterSelectedIndexChanged);
+                printerComboBox.SelectedItem = CurrentProfile.GetPrinterName();
+                printerComboBox.SelectedIndexChanged += new EventHandler(OnPrinterSelectedIndexChanged);
+                return;
+            }
             CurrentProfile = new PrinterNativeApi.PrinterProfile(printerComboBox.Text);
             LoadProfile(CurrentProfile, true);
             applyButton.Enabled = HasChanges();
