@@ -6,13 +6,13 @@ using System.Windows.Forms;
 
 public sealed class ConfigurationPanel : UserControl, IConfigurable
 {
-    private EventHandler saveRequested;
+    private EventHandler applied;
 
     private EventHandler changed;
 
     private EventHandler<ItemChangedArgs> itemChanged;
 
-    private EventHandler closing;
+    private EventHandler propertiesRequested;
 
     private PrinterNativeApi.PrinterProfile profile;
 
@@ -63,26 +63,26 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
 
     private void UpdateControlStates()
     {
-        bool flag = PrinterNativeApi.EmailProgramFileExists(this.profile.GetDevModeHandle());
-        this.sendInEmailCheckBox.Enabled = flag;
-        if (flag)
+        bool enabled = PrinterNativeApi.EmailProgramFileExists(this.profile.GetDevModeHandle());
+        this.sendInEmailCheckBox.Enabled = enabled;
+        if (enabled)
         {
-            flag = this.sendInEmailCheckBox.Checked;
+            enabled = this.sendInEmailCheckBox.Checked;
         }
-        this.emailClientGroupBox.Enabled = flag;
-        this.messageGroupBox.Enabled = flag;
-        this.contentBasedGroupBox.Enabled = flag;
-        this.loggingGroupBox.Enabled = flag;
+        this.emailClientGroupBox.Enabled = enabled;
+        this.messageGroupBox.Enabled = enabled;
+        this.contentBasedGroupBox.Enabled = enabled;
+        this.loggingGroupBox.Enabled = enabled;
         this.smtpSettingsButton.Enabled = this.smtpClientRadioButton.Checked;
         this.logDirTextBox.Enabled = this.loggingCheckBox.Checked;
         this.logDirBrowseButton.Enabled = this.loggingCheckBox.Checked;
-        flag = (!this.manualSendingRadioButton.Checked);
-        this.senderNameTextBox.Enabled = flag;
-        this.toTextBox.Enabled = flag;
-        this.ccTextBox.Enabled = flag;
-        this.bccTextBox.Enabled = flag;
-        this.subjectTextBox.Enabled = flag;
-        this.bodyTextBox.Enabled = flag;
+        enabled = !this.manualSendingRadioButton.Checked;
+        this.senderNameTextBox.Enabled = enabled;
+        this.toTextBox.Enabled = enabled;
+        this.ccTextBox.Enabled = enabled;
+        this.bccTextBox.Enabled = enabled;
+        this.subjectTextBox.Enabled = enabled;
+        this.bodyTextBox.Enabled = enabled;
         if (this.profile.GetDriverVersion() >= 1440)
         {
             this.auditLogDirTextBox.Enabled = this.auditLoggingCheckBox.Checked;
@@ -95,35 +95,32 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         this.auditLogDirBrowseButton.Enabled = false;
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void AddApplied(EventHandler handler)
     {
-        EventHandler eventHandler = this.saveRequested;
+        EventHandler eventHandler = this.applied;
         EventHandler original;
         do
         {
             original = eventHandler;
             EventHandler value = (EventHandler)Delegate.Combine(original, handler);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.saveRequested, value, original);
+            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.applied, value, original);
         }
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
-    public void RemoveSaveRequested(EventHandler handler)
+    public void RemoveApplied(EventHandler handler)
     {
-        EventHandler eventHandler = this.saveRequested;
+        EventHandler eventHandler = this.applied;
         EventHandler original;
         do
         {
             original = eventHandler;
             EventHandler value = (EventHandler)Delegate.Remove(original, handler);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.saveRequested, value, original);
+            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.applied, value, original);
         }
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void AddItemChanged(EventHandler<ItemChangedArgs> handler)
     {
         EventHandler<ItemChangedArgs> eventHandler = this.itemChanged;
@@ -137,7 +134,6 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void RemoveItemChanged(EventHandler<ItemChangedArgs> handler)
     {
         EventHandler<ItemChangedArgs> eventHandler = this.itemChanged;
@@ -151,30 +147,28 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void AddPropertiesRequested(EventHandler handler)
     {
-        EventHandler eventHandler = this.closing;
+        EventHandler eventHandler = this.propertiesRequested;
         EventHandler original;
         do
         {
             original = eventHandler;
             EventHandler value = (EventHandler)Delegate.Combine(original, handler);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.closing, value, original);
+            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.propertiesRequested, value, original);
         }
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
-    public void RemoveClosing(EventHandler handler)
+    public void RemovePropertiesRequested(EventHandler handler)
     {
-        EventHandler eventHandler = this.closing;
+        EventHandler eventHandler = this.propertiesRequested;
         EventHandler original;
         do
         {
             original = eventHandler;
             EventHandler value = (EventHandler)Delegate.Remove(original, handler);
-            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.closing, value, original);
+            eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this.propertiesRequested, value, original);
         }
         while (eventHandler != original);
     }
@@ -352,29 +346,29 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         {
             result = result + StringDecoder.DecodeString(-709436844) + this.auditLogDirTextBox.Text + StringDecoder.DecodeString(-709432322);
         }
-        if (this.smtpOptions.Title != this.originalSmtpOptions.Title)
+        if (this.smtpOptions.ServerName != this.originalSmtpOptions.ServerName)
         {
-            result = result + StringDecoder.DecodeString(-709436856) + this.smtpOptions.Title + StringDecoder.DecodeString(-709432322);
+            result = result + StringDecoder.DecodeString(-709436856) + this.smtpOptions.ServerName + StringDecoder.DecodeString(-709432322);
         }
-        if (this.smtpOptions.Percentage != this.originalSmtpOptions.Percentage)
+        if (this.smtpOptions.Port != this.originalSmtpOptions.Port)
         {
             result = string.Concat(new object[]
             {
                 result,
                 StringDecoder.DecodeString(-709436764),
-                this.smtpOptions.Percentage,
+                this.smtpOptions.Port,
                 StringDecoder.DecodeString(-709432322)
             });
         }
-        if (this.smtpOptions.Prefix != this.originalSmtpOptions.Prefix)
+        if (this.smtpOptions.SenderEmail != this.originalSmtpOptions.SenderEmail)
         {
-            result = result + StringDecoder.DecodeString(-709436778) + this.smtpOptions.Prefix + StringDecoder.DecodeString(-709432322);
+            result = result + StringDecoder.DecodeString(-709436778) + this.smtpOptions.SenderEmail + StringDecoder.DecodeString(-709432322);
         }
-        if (this.smtpOptions.Suffix != this.originalSmtpOptions.Suffix)
+        if (this.smtpOptions.UserName != this.originalSmtpOptions.UserName)
         {
-            result = result + StringDecoder.DecodeString(-709436790) + this.smtpOptions.Suffix + StringDecoder.DecodeString(-709432322);
+            result = result + StringDecoder.DecodeString(-709436790) + this.smtpOptions.UserName + StringDecoder.DecodeString(-709432322);
         }
-        if (this.smtpOptions.Template != this.originalSmtpOptions.Template)
+        if (this.smtpOptions.Password != this.originalSmtpOptions.Password)
         {
             result += StringDecoder.DecodeString(-709436700);
         }
@@ -451,12 +445,12 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
             else
             {
                 PrinterNativeApi.SetEmailClientType(this.profile.GetDevModeHandle(), 1);
-                PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.Title);
-                PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Percentage.ToString());
-                PrinterNativeApi.SetSMTPSenderEmail(this.profile.GetDevModeHandle(), this.smtpOptions.Prefix);
-                PrinterNativeApi.SetSMTPServerUser(this.profile.GetDevModeHandle(), this.smtpOptions.Suffix);
-                PrinterNativeApi.SetSMTPServerPwd(this.profile.GetDevModeHandle(), this.smtpOptions.Template);
-                PrinterNativeApi.SetSMTPServerSSL(this.profile.GetDevModeHandle(), this.smtpOptions.IsEnabled);
+                PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.ServerName);
+                PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Port.ToString());
+                PrinterNativeApi.SetSMTPSenderEmail(this.profile.GetDevModeHandle(), this.smtpOptions.SenderEmail);
+                PrinterNativeApi.SetSMTPServerUser(this.profile.GetDevModeHandle(), this.smtpOptions.UserName);
+                PrinterNativeApi.SetSMTPServerPwd(this.profile.GetDevModeHandle(), this.smtpOptions.Password);
+                PrinterNativeApi.SetSMTPServerSSL(this.profile.GetDevModeHandle(), this.smtpOptions.UseSsl);
             }
             if (this.silentSendingRadioButton.Checked)
             {
@@ -521,27 +515,27 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
             else
             {
                 PrinterNativeApi.SetEmailClientType(this.profile.GetDevModeHandle(), 1);
-                if (this.smtpOptions.Title != this.originalSmtpOptions.Title)
+                if (this.smtpOptions.ServerName != this.originalSmtpOptions.ServerName)
                 {
-                    PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.Title);
+                    PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.ServerName);
                 }
-                if (this.smtpOptions.Percentage > 0 && this.smtpOptions.Percentage <= 65535)
+                if (this.smtpOptions.Port > 0 && this.smtpOptions.Port <= 65535)
                 {
-                    PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Percentage.ToString());
+                    PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Port.ToString());
                 }
-                if (this.smtpOptions.Prefix != this.originalSmtpOptions.Prefix)
+                if (this.smtpOptions.SenderEmail != this.originalSmtpOptions.SenderEmail)
                 {
-                    PrinterNativeApi.SetSMTPSenderEmail(this.profile.GetDevModeHandle(), this.smtpOptions.Prefix);
+                    PrinterNativeApi.SetSMTPSenderEmail(this.profile.GetDevModeHandle(), this.smtpOptions.SenderEmail);
                 }
-                if (this.smtpOptions.Suffix != this.originalSmtpOptions.Suffix)
+                if (this.smtpOptions.UserName != this.originalSmtpOptions.UserName)
                 {
-                    PrinterNativeApi.SetSMTPServerUser(this.profile.GetDevModeHandle(), this.smtpOptions.Suffix);
+                    PrinterNativeApi.SetSMTPServerUser(this.profile.GetDevModeHandle(), this.smtpOptions.UserName);
                 }
-                if (this.smtpOptions.Template != this.originalSmtpOptions.Template)
+                if (this.smtpOptions.Password != this.originalSmtpOptions.Password)
                 {
-                    PrinterNativeApi.SetSMTPServerPwd(this.profile.GetDevModeHandle(), this.smtpOptions.Template);
+                    PrinterNativeApi.SetSMTPServerPwd(this.profile.GetDevModeHandle(), this.smtpOptions.Password);
                 }
-                PrinterNativeApi.SetSMTPServerSSL(this.profile.GetDevModeHandle(), this.smtpOptions.IsEnabled);
+                PrinterNativeApi.SetSMTPServerSSL(this.profile.GetDevModeHandle(), this.smtpOptions.UseSsl);
             }
             if (this.silentSendingRadioButton.Checked)
             {
@@ -658,19 +652,19 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
             this.auditLoggingCheckBox.Checked = false;
             this.auditLogDirTextBox.Text = string.Empty;
         }
-        this.smtpOptions.Title = PrinterNativeApi.GetSmtpServerNameText(this.profile.GetDevModeHandle());
+        this.smtpOptions.ServerName = PrinterNativeApi.GetSmtpServerNameText(this.profile.GetDevModeHandle());
         try
         {
-            this.smtpOptions.Percentage = int.Parse(PrinterNativeApi.GetSmtpServerPortText(this.profile.GetDevModeHandle()));
+            this.smtpOptions.Port = int.Parse(PrinterNativeApi.GetSmtpServerPortText(this.profile.GetDevModeHandle()));
         }
         catch
         {
-            this.smtpOptions.Percentage = 25;
+            this.smtpOptions.Port = 25;
         }
-        this.smtpOptions.Suffix = PrinterNativeApi.GetSmtpServerUserText(this.profile.GetDevModeHandle());
-        this.smtpOptions.Template = PrinterNativeApi.GetSmtpServerPwdText(this.profile.GetDevModeHandle());
-        this.smtpOptions.IsEnabled = PrinterNativeApi.IsSMTPServerSSLEnabled(this.profile.GetDevModeHandle());
-        this.smtpOptions.Prefix = PrinterNativeApi.GetSmtpSenderEmailText(this.profile.GetDevModeHandle());
+        this.smtpOptions.UserName = PrinterNativeApi.GetSmtpServerUserText(this.profile.GetDevModeHandle());
+        this.smtpOptions.Password = PrinterNativeApi.GetSmtpServerPwdText(this.profile.GetDevModeHandle());
+        this.smtpOptions.UseSsl = PrinterNativeApi.IsSMTPServerSSLEnabled(this.profile.GetDevModeHandle());
+        this.smtpOptions.SenderEmail = PrinterNativeApi.GetSmtpSenderEmailText(this.profile.GetDevModeHandle());
         if (storeAsOriginal)
         {
             this.originalSendInEmail = this.sendInEmailCheckBox.Checked;
@@ -750,11 +744,11 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
     {
         using (ConnectionForm connectionForm = new ConnectionForm())
         {
-            connectionForm.Profile = this.smtpOptions;
-            connectionForm.Client = this.profile;
+            connectionForm.SmtpSettings = this.smtpOptions;
+            connectionForm.Printer = this.profile;
             if (connectionForm.ShowDialog() == DialogResult.OK)
             {
-                this.smtpOptions = connectionForm.Profile;
+                this.smtpOptions = connectionForm.SmtpSettings;
                 if (this.changed != null)
                 {
                     this.changed(this, e);
@@ -763,7 +757,6 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         }
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void AddChanged(EventHandler handler)
     {
         EventHandler eventHandler = this.changed;
@@ -777,7 +770,6 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
         while (eventHandler != original);
     }
 
-    [System.Runtime.CompilerServices.SpecialName]
     public void RemoveChanged(EventHandler handler)
     {
         EventHandler eventHandler = this.changed;

@@ -38,10 +38,10 @@ partial class ConnectionForm
         //
 
         this.priSvcLabel = new System.Windows.Forms.Label();
-        this.priSrvLabel = new System.Windows.Forms.Label();
+        this.priPortLabel = new System.Windows.Forms.Label();
         this.priUsrLabel = new System.Windows.Forms.Label();
         this.priPwdLabel = new System.Windows.Forms.Label();
-        this.priPortLabel = new System.Windows.Forms.Label();
+        this.priPwdAckLabel = new System.Windows.Forms.Label();
         this.priTsmpsAdrLabel = new System.Windows.Forms.Label();
         this.SuspendLayout();
 
@@ -52,12 +52,12 @@ partial class ConnectionForm
         this.priSvcLabel.TabIndex = 0;
         this.priSvcLabel.Text = @"Сервис:";
 
-        this.priSrvLabel.AutoSize = true;
-        this.priSrvLabel.Location = new System.Drawing.Point(12, 41);
-        this.priSrvLabel.Name = "priSrvLabel";
-        this.priSrvLabel.Size = new System.Drawing.Size(29, 13);
-        this.priSrvLabel.TabIndex = 1;
-        this.priSrvLabel.Text = @"Порт:";
+        this.priPortLabel.AutoSize = true;
+        this.priPortLabel.Location = new System.Drawing.Point(12, 41);
+        this.priPortLabel.Name = "priPortLabel";
+        this.priPortLabel.Size = new System.Drawing.Size(29, 13);
+        this.priPortLabel.TabIndex = 1;
+        this.priPortLabel.Text = @"Порт:";
 
         this.priUsrLabel.AutoSize = true;
         this.priUsrLabel.Location = new System.Drawing.Point(12, 93);
@@ -73,12 +73,12 @@ partial class ConnectionForm
         this.priPwdLabel.TabIndex = 3;
         this.priPwdLabel.Text = @"Пароль:";
 
-        this.priPortLabel.AutoSize = true;
-        this.priPortLabel.Location = new System.Drawing.Point(12, 145);
-        this.priPortLabel.Name = "priPortLabel";
-        this.priPortLabel.Size = new System.Drawing.Size(56, 13);
-        this.priPortLabel.TabIndex = 4;
-        this.priPortLabel.Text = @"Подтверж:";
+        this.priPwdAckLabel.AutoSize = true;
+        this.priPwdAckLabel.Location = new System.Drawing.Point(12, 145);
+        this.priPwdAckLabel.Name = "priPwdAckLabel";
+        this.priPwdAckLabel.Size = new System.Drawing.Size(56, 13);
+        this.priPwdAckLabel.TabIndex = 4;
+        this.priPwdAckLabel.Text = @"Подтверж:";
 
         this.priTsmpsAdrLabel.AutoSize = true;
         this.priTsmpsAdrLabel.Location = new System.Drawing.Point(12, 67);
@@ -242,10 +242,10 @@ partial class ConnectionForm
         this.Controls.Add(this.priPortTb);
         this.Controls.Add(this.priSvcTb);
         this.Controls.Add(this.priTsmpsAdrLabel);
-        this.Controls.Add(this.priPortLabel);
+        this.Controls.Add(this.priPwdAckLabel);
         this.Controls.Add(this.priPwdLabel);
         this.Controls.Add(this.priUsrLabel);
-        this.Controls.Add(this.priSrvLabel);
+        this.Controls.Add(this.priPortLabel);
         this.Controls.Add(this.priSvcLabel);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
@@ -262,10 +262,10 @@ partial class ConnectionForm
     #endregion
 
     private System.Windows.Forms.Label priSvcLabel;
-    private System.Windows.Forms.Label priSrvLabel;
+    private System.Windows.Forms.Label priPortLabel;
     private System.Windows.Forms.Label priUsrLabel;
     private System.Windows.Forms.Label priPwdLabel;
-    private System.Windows.Forms.Label priPortLabel;
+    private System.Windows.Forms.Label priPwdAckLabel;
     private System.Windows.Forms.Label priTsmpsAdrLabel;
     private System.Windows.Forms.TextBox priSvcTb;
     private System.Windows.Forms.TextBox priPortTb;

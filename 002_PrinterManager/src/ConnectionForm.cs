@@ -9,16 +9,16 @@ using System.Text.RegularExpressions;
 /// </summary>
 public sealed partial class ConnectionForm : Form
 {
-    public PrinterNativeApi.DocumentOptions Profile;
+    public PrinterNativeApi.DocumentOptions SmtpSettings;
 
-    public PrinterNativeApi.PrinterProfile Client;
+    public PrinterNativeApi.PrinterProfile Printer;
 
     /// <summary>
     /// Инициализация
     /// </summary>
     public ConnectionForm()
     {
-        Profile = new PrinterNativeApi.DocumentOptions();
+        SmtpSettings = new PrinterNativeApi.DocumentOptions();
         InitializeComponent();
     }
 
@@ -27,15 +27,15 @@ public sealed partial class ConnectionForm : Form
     private void OnFormLoad(object sender, EventArgs e)
     {
         PrinterNativeApi.SetNumericTextBox(priPortTb);
-        priSvcTb.Text = Profile.Title;
-        priPortTb.Text = Profile.Percentage.ToString();
-        priTsmpsAdrTb.Text = Profile.Prefix;
-        priUsrTb.Text = Profile.Suffix;
-        priPwdTb.Text = Profile.Template;
-        priPwdAckTb.Text = Profile.Template;
-        priSrvChk.Checked = Profile.IsEnabled;
+        priSvcTb.Text = SmtpSettings.ServerName;
+        priPortTb.Text = SmtpSettings.Port.ToString();
+        priTsmpsAdrTb.Text = SmtpSettings.SenderEmail;
+        priUsrTb.Text = SmtpSettings.UserName;
+        priPwdTb.Text = SmtpSettings.Password;
+        priPwdAckTb.Text = SmtpSettings.Password;
+        priSrvChk.Checked = SmtpSettings.UseSsl;
 
-        priTsmpsAdrTb.Enabled = (Client.GetDriverVersion() >= 1440);
+        priTsmpsAdrTb.Enabled = (Printer.GetDriverVersion() >= 1440);
     }
 
     // Validates the input.
@@ -97,7 +97,7 @@ public sealed partial class ConnectionForm : Form
             return false;
         }
 
-        if (Client.GetDriverVersion() >= 1440)
+        if (Printer.GetDriverVersion() >= 1440)
         {
             if (priTsmpsAdrTb.Text == String.Empty)
             {
@@ -172,12 +172,12 @@ public sealed partial class ConnectionForm : Form
             port = 25;
         }
 
-        Profile.Title = priSvcTb.Text;
-        Profile.Percentage = port;
-        Profile.Prefix = priTsmpsAdrTb.Text;
-        Profile.Suffix = priUsrTb.Text;
-        Profile.Template = priPwdTb.Text;
-        Profile.IsEnabled = priSrvChk.Checked;
+        SmtpSettings.ServerName = priSvcTb.Text;
+        SmtpSettings.Port = port;
+        SmtpSettings.SenderEmail = priTsmpsAdrTb.Text;
+        SmtpSettings.UserName = priUsrTb.Text;
+        SmtpSettings.Password = priPwdTb.Text;
+        SmtpSettings.UseSsl = priSrvChk.Checked;
 
         DialogResult = DialogResult.OK;
         Close();
@@ -200,16 +200,16 @@ public sealed partial class ConnectionForm : Form
 
     private Boolean RunSetup()
     {
-        EventWaitHandle mutex = null;
+        EventWaitHandle doneEvent = null;
 
         try
         {
-            mutex = new EventWaitHandle(
+            doneEvent = new EventWaitHandle(
                             false,
                             EventResetMode.AutoReset,
                             Constants.ProxyPrintingMutex);
 
-            String program = PrinterNativeApi.GetEmailProgramFileText(Client.GetDevModeHandle());
+            String program = PrinterNativeApi.GetEmailProgramFileText(Printer.GetDevModeHandle());
 
             if (program == String.Empty)
             {
@@ -230,22 +230,22 @@ public sealed partial class ConnectionForm : Form
 
             String args = String.Empty;
 
-            args += (Char)0x22 + EscapeArgument(priSvcTb.Text) + (Char)0x22 + " ";
-            args += (Char)0x22 + priPortTb.Text + (Char)0x22 + " ";
+            args += '"' + EscapeArgument(priSvcTb.Text) + '"' + " ";
+            args += '"' + priPortTb.Text + '"' + " ";
 
-            args += (Char)0x22 + EscapeArgument(priUsrTb.Text) + (Char)0x22 + " ";
-            args += (Char)0x22 + EscapeArgument(priPwdTb.Text) + (Char)0x22 + " ";
+            args += '"' + EscapeArgument(priUsrTb.Text) + '"' + " ";
+            args += '"' + EscapeArgument(priPwdTb.Text) + '"' + " ";
 
-            args += (Char)0x22 + (priSrvChk.Checked ? @"true" : @"false") + (Char)0x22 + " ";
+            args += '"' + (priSrvChk.Checked ? @"true" : @"false") + '"' + " ";
 
-            if (Client.GetDriverVersion() >= 1440)
+            if (Printer.GetDriverVersion() >= 1440)
             {
-                args += (Char)0x22 + EscapeArgument(priTsmpsAdrTb.Text) + (Char)0x22 + " ";
+                args += '"' + EscapeArgument(priTsmpsAdrTb.Text) + '"' + " ";
             }
 
             Process.Start(program, args);
 
-            mutex.WaitOne(Timeout.Infinite);
+            doneEvent.WaitOne(Timeout.Infinite);
 
             return true;
         }
@@ -262,14 +262,14 @@ public sealed partial class ConnectionForm : Form
         }
         finally
         {
-            if (mutex != null)
+            if (doneEvent != null)
             {
-                mutex.Close();
+                doneEvent.Close();
             }
         }
     }
 
-    // Handles the check event.
+    // Handles the execute event.
 
     private void OnExecuteClick(object sender, EventArgs e)
     {

@@ -2529,52 +2529,52 @@ public sealed class PrinterNativeApi
     public sealed class DocumentOptions
     {
 
-        public string Title;
+        public string ServerName;
 
-        public int Percentage;
+        public int Port;
 
-        public string Prefix;
+        public string SenderEmail;
 
-        public string Suffix;
+        public string UserName;
 
-        public string Template;
+        public string Password;
 
-        public bool IsEnabled;
+        public bool UseSsl;
 
         public DocumentOptions()
         {
-            this.Title = string.Empty;
+            this.ServerName = string.Empty;
 
-            this.Percentage = 25;
+            this.Port = 25;
 
-            this.Prefix = string.Empty;
+            this.SenderEmail = string.Empty;
 
-            this.Suffix = string.Empty;
+            this.UserName = string.Empty;
 
-            this.Template = string.Empty;
+            this.Password = string.Empty;
 
-            this.IsEnabled = false;
+            this.UseSsl = false;
         }
 
-        public DocumentOptions(PrinterNativeApi.DocumentOptions refHDEVMODE)
+        public DocumentOptions(PrinterNativeApi.DocumentOptions other)
         {
-            CopyFrom(refHDEVMODE);
+            CopyFrom(other);
         }
 
-        public void CopyFrom(PrinterNativeApi.DocumentOptions refHDEVMODE)
+        public void CopyFrom(PrinterNativeApi.DocumentOptions other)
         {
-            this.Title = refHDEVMODE.Title;
-            this.Percentage = refHDEVMODE.Percentage;
-            this.Prefix = refHDEVMODE.Prefix;
-            this.Suffix = refHDEVMODE.Suffix;
-            this.Template = refHDEVMODE.Template;
-            this.IsEnabled = refHDEVMODE.IsEnabled;
+            this.ServerName = other.ServerName;
+            this.Port = other.Port;
+            this.SenderEmail = other.SenderEmail;
+            this.UserName = other.UserName;
+            this.Password = other.Password;
+            this.UseSsl = other.UseSsl;
         }
 
-        public bool IsSameAs(PrinterNativeApi.DocumentOptions refHDEVMODE)
+        public bool IsSameAs(PrinterNativeApi.DocumentOptions other)
         {
-            return this.Title == refHDEVMODE.Title && this.Percentage == refHDEVMODE.Percentage && this.Prefix == refHDEVMODE.Prefix &&
-                this.Suffix == refHDEVMODE.Suffix && this.Template == refHDEVMODE.Template && this.IsEnabled == refHDEVMODE.IsEnabled;
+            return this.ServerName == other.ServerName && this.Port == other.Port && this.SenderEmail == other.SenderEmail &&
+                this.UserName == other.UserName && this.Password == other.Password && this.UseSsl == other.UseSsl;
         }
 
     }

@@ -115,11 +115,11 @@ public class PageTests
         Support.FreshDriverData();
         using (ConnectionForm dialog = new ConnectionForm())
         {
-            dialog.Client = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
-            dialog.Profile.Title = "smtp.example.com";
-            dialog.Profile.Suffix = "user";
-            dialog.Profile.Prefix = "sender@example.com";
-            dialog.Profile.Template = "secret";
+            dialog.Printer = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
+            dialog.SmtpSettings.ServerName = "smtp.example.com";
+            dialog.SmtpSettings.UserName = "user";
+            dialog.SmtpSettings.SenderEmail = "sender@example.com";
+            dialog.SmtpSettings.Password = "secret";
             dialog.Show();
             TextBox port = Support.Get<TextBox>(dialog, "priPortTb");
             TextBox sender = Support.Get<TextBox>(dialog, "priTsmpsAdrTb");
@@ -135,7 +135,7 @@ public class PageTests
             texts.AddRange(Support.Modal(() => Support.Click(dialog, "priSaveBtn"), Support.Reply(DialogResult.OK)));
             Assert.Equal(new[] { "Номер порта должен быть от 1 до 65535.", "Адрес сервера должен быть адресом электронной почты.", "Пароли не совпадают." }, texts);
             Assert.Equal(DialogResult.None, dialog.DialogResult);
-            Assert.Equal("sender@example.com", dialog.Profile.Prefix);
+            Assert.Equal("sender@example.com", dialog.SmtpSettings.SenderEmail);
         }
     }
 
@@ -145,7 +145,7 @@ public class PageTests
         Support.FreshDriverData();
         using (ConnectionForm dialog = new ConnectionForm())
         {
-            dialog.Client = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
+            dialog.Printer = new PrinterNativeApi.PrinterProfile("BlackIce PDF");
             dialog.Show();
             var boxes = new Dictionary<string, string> { { "Сервис:", "priSvcTb" }, { "Порт:", "priPortTb" }, { "Пользователь:", "priUsrTb" },
                 { "Пароль:", "priPwdTb" }, { "Подтверж:", "priPwdAckTb" }, { "Сервер 1С ТСМПС:", "priTsmpsAdrTb" } };
