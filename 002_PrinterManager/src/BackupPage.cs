@@ -67,8 +67,8 @@ public sealed class BackupPage : UserControl, IConfigurable
         this.AddSetting("Driver name", printerProfile.GetDriverName());
         this.AddSetting("Driver version", printerProfile.GetDriverVersion().ToString());
         this.AddSetting("Driver description", printerProfile.GetDriverDescription());
-        this.AddSetting("File format", PrinterNativeApi.GetPaperSizeName(PrinterNativeApi.GetFileFormat(handle)));
-        this.AddSetting("Color depth", PrinterNativeApi.GetCodeDescription(PrinterNativeApi.GetColorDepth(handle)));
+        this.AddSetting("File format", PrinterNativeApi.GetFileFormatName(PrinterNativeApi.GetFileFormat(handle)));
+        this.AddSetting("Color depth", PrinterNativeApi.GetColorDepthName(PrinterNativeApi.GetColorDepth(handle)));
         this.AddSetting("Paper width x length", PrinterNativeApi.GetPaperWidth(handle).ToString() + " x " + PrinterNativeApi.GetPaperLength(handle).ToString());
         this.AddSetting("Resolution", PrinterNativeApi.GetXDPI(handle).ToString() + " x " + PrinterNativeApi.GetYDPI(handle).ToString() + " dpi");
         this.AddSetting("Orientation", orientation);

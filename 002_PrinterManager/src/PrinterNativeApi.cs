@@ -35,8 +35,8 @@ public sealed class PrinterNativeApi
     #region From Winspool.drv and User32
     [DllImport("winspool.drv", CharSet = CharSet.Unicode, SetLastError = true)]
     public static extern int DocumentPropertiesW(IntPtr hwnd,
-        IntPtr hPrinter, String pDeviceName, IntPtr pDevModuleOut,
-        IntPtr pDevModuleIn, Int32 fMode);
+        IntPtr hPrinter, String pDeviceName, IntPtr pDevModeOutput,
+        IntPtr pDevModeInput, Int32 fMode);
 
     [DllImport("User32", SetLastError = true)]
     public static extern int GetWindowLong(IntPtr hWnd, int nIndex);
@@ -164,25 +164,25 @@ public sealed class PrinterNativeApi
     public static extern bool SetStartApplicationParamCode(IntPtr hDEVMODE, int nParamType, int nParamCode);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    public static extern bool GetNumberOfProfiles(String pwszIniFile, ref int nNumberOfProfiles);
+    public static extern bool GetNumberOfProfiles(String pwszPrinterName, ref int nNumberOfProfiles);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    private static extern bool GetProfileName(String pwszIniFile, int nIndex, StringBuilder szName, ref int nLength);
+    private static extern bool GetProfileName(String pwszPrinterName, int nIndex, StringBuilder szName, ref int nLength);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    public static extern bool ApplyProfile(String pwszIniFile, String pwszProfileName, IntPtr hDEVMODE);
+    public static extern bool ApplyProfile(String pwszPrinterName, String pwszProfileName, IntPtr hDEVMODE);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    public static extern bool SetLastSelectedProfile(String pwszIniFile, String pwszProfileName);
+    public static extern bool SetLastSelectedProfile(String pwszPrinterName, String pwszProfileName);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    private static extern bool GetLastSelectedProfile(String pwszIniFile, StringBuilder szProfileName, ref int nLength);
+    private static extern bool GetLastSelectedProfile(String pwszPrinterName, StringBuilder szProfileName, ref int nLength);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
     private static extern bool GetProfileFileName(StringBuilder szFileName, String pwszAppPath, String pwszPrinterName);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
-    private static extern bool GetProfileDescription(StringBuilder szDescription, String pwszAppPath, String pwszPrinterName);
+    private static extern bool GetProfileDescription(StringBuilder szDescription, String pwszPrinterName, String pwszProfileName);
 
     [DllImport("BlackIceDEVMODE.dll", CharSet = CharSet.Unicode)]
     public static extern bool IsSharePointUploadEnabled(IntPtr hDEVMODE);
@@ -714,7 +714,7 @@ public sealed class PrinterNativeApi
 
     #region from Mydll_NT
     [DllImport("Mydll_NT.dll", CharSet = CharSet.Unicode)]
-    public static extern bool RegisterPrinterDriver(IntPtr hDEVMODE, String _szPrinterName, String _szFileName);
+    public static extern bool RegisterPrinterDriver(IntPtr hWnd, String _szPrinterName, String _szFileName);
 
     [DllImport("Mydll_NT.dll", CharSet = CharSet.Unicode)]
     private static extern bool GetPrinterDriverInfo(String szPhysPrinterName, ref Int32 pnFlags, StringBuilder szDriverName, ref Int32 nDNLength,
@@ -896,24 +896,24 @@ public sealed class PrinterNativeApi
         return Marshal.PtrToStringUni(GetApplicationPath(hDEVMODE));
     }
 
-    public static string GetProfileNameAt(string pIniFileName, int nIndex)
+    public static string GetProfileNameAt(string szPrinterName, int nIndex)
     {
         StringBuilder profileName = new StringBuilder(500);
         int nLength = 500;
 
-        if(GetProfileName(pIniFileName, nIndex, profileName, ref nLength))
+        if(GetProfileName(szPrinterName, nIndex, profileName, ref nLength))
         {
             return profileName.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetLastSelectedProfileName(string pIniFileName)
+    public static string GetLastSelectedProfileName(string szPrinterName)
     {
         StringBuilder profileName = new StringBuilder(500);
         int nLength = 500;
 
-        if (GetLastSelectedProfile(pIniFileName, profileName, ref nLength))
+        if (GetLastSelectedProfile(szPrinterName, profileName, ref nLength))
         {
             return profileName.ToString();
         }
@@ -931,11 +931,11 @@ public sealed class PrinterNativeApi
         return string.Empty;
     }
 
-    public static string GetProfileDescriptionFor(string pSzAppPath, string szPrinterName)
+    public static string GetProfileDescriptionFor(string szPrinterName, string szProfileName)
     {
         StringBuilder profileDesc = new StringBuilder(500);
 
-        if (GetProfileDescription(profileDesc, pSzAppPath, szPrinterName))
+        if (GetProfileDescription(profileDesc, szPrinterName, szProfileName))
         {
             return profileDesc.ToString();
         }
@@ -1331,208 +1331,208 @@ public sealed class PrinterNativeApi
         }
     }
 
-    public static string GetFtpConnectionNameText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpConnectionNameText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPConnectionName(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPConnectionName(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpAddressText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpAddressText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPAddress(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPAddress(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpUserNameText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpUserNameText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPUserName(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPUserName(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpPasswordText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpPasswordText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPPassword(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPPassword(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpRemoteDirectoryText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpRemoteDirectoryText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPRemoteDirectory(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPRemoteDirectory(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpProxyAddressText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpProxyAddressText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPProxyAddress(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPProxyAddress(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpProxyUserNameText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpProxyUserNameText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPProxyUserName(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPProxyUserName(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpProxyPasswordText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpProxyPasswordText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPProxyPassword(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPProxyPassword(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpProxyDomainText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpProxyDomainText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPProxyDomain(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPProxyDomain(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static string GetFtpLogFileText(IntPtr hDEVMODE, int nValue)
+    public static string GetFtpLogFileText(IntPtr hDEVMODE, int nConnectionID)
     {
         StringBuilder Result = new StringBuilder(1000);
         int Size = 1000;
 
-        if (GetFTPLogFile(hDEVMODE, nValue, Result, ref Size))
+        if (GetFTPLogFile(hDEVMODE, nConnectionID, Result, ref Size))
         {
             return Result.ToString();
         }
         return string.Empty;
     }
 
-    public static int GetFtpSecurityModeValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpSecurityModeValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPSecurityMode(hDEVMODE, nValue, ref Result))
+        if (GetFTPSecurityMode(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpPortValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpPortValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPPort(hDEVMODE, nValue, ref Result))
+        if (GetFTPPort(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpProxyPortValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpProxyPortValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPProxyPort(hDEVMODE, nValue, ref Result))
+        if (GetFTPProxyPort(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpProxyTypeValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpProxyTypeValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPProxyType(hDEVMODE, nValue, ref Result))
+        if (GetFTPProxyType(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpProxyAuthenticationValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpProxyAuthenticationValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPProxyAuthentication(hDEVMODE, nValue, ref Result))
+        if (GetFTPProxyAuthentication(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpTrustCertificateValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpTrustCertificateValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPTrustCertificate(hDEVMODE, nValue, ref Result))
+        if (GetFTPTrustCertificate(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpTransferMethodValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpTransferMethodValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPTransferMethod(hDEVMODE, nValue, ref Result))
+        if (GetFTPTransferMethod(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
         return 0;
     }
 
-    public static int GetFtpExistingFilesActionValue(IntPtr hDEVMODE, int nValue)
+    public static int GetFtpExistingFilesActionValue(IntPtr hDEVMODE, int nConnectionID)
     {
         int Result = 0;
 
-        if (GetFTPExistingFilesAction(hDEVMODE, nValue, ref Result))
+        if (GetFTPExistingFilesAction(hDEVMODE, nConnectionID, ref Result))
         {
             return Result;
         }
@@ -1562,7 +1562,7 @@ public sealed class PrinterNativeApi
         }
         return string.Empty;
     }
-    public static string ResolvePrinterDriverIniPath(IntPtr hDEVMODE)
+    public static string GetPrinterDriverCacheIniPath(IntPtr hDEVMODE)
     {
         String sFileName = GetPrinterDriverIniFileNameText(hDEVMODE);
 
@@ -1606,7 +1606,7 @@ public sealed class PrinterNativeApi
             return false;
         }
 
-        string sCacheFile = ResolvePrinterDriverIniPath(hDEVMODE);
+        string sCacheFile = GetPrinterDriverCacheIniPath(hDEVMODE);
 
         bool bRetVal = false;
         if (System.IO.File.Exists(sFileName))
@@ -1618,17 +1618,17 @@ public sealed class PrinterNativeApi
             bRetVal = false;
         }
 
-        bool bRetVal1 = false;
+        bool bCacheRetVal = false;
         if (System.IO.File.Exists(sCacheFile))
         {
-            bRetVal1 = WritePrivateProfileStringW("SCRIPT", "BARCODEVALUESOURCE", nValue.ToString(), sCacheFile) != 0;
+            bCacheRetVal = WritePrivateProfileStringW("SCRIPT", "BARCODEVALUESOURCE", nValue.ToString(), sCacheFile) != 0;
         }
         else
         {
-            bRetVal1 = false;
+            bCacheRetVal = false;
         }
 
-        return bRetVal & bRetVal1;
+        return bRetVal & bCacheRetVal;
     }
 	
     public static bool GetPrinterDriverInfoDetails(String szPrinter, out Int32 pnOption, out String pszINI, out Int32 nLength, out Int32 pnIncXOffest, out Int32 pnIncYOffset,
@@ -1704,7 +1704,7 @@ public sealed class PrinterNativeApi
         return bRetVal;
     }
 
-    public static string DescribeDevModeFields(int nScriptValue)
+    public static string GetScriptProgramName(int nScriptValue)
     {
         if ((nScriptValue & 256) > 0)
         {
@@ -2002,10 +2002,10 @@ public sealed class PrinterNativeApi
         return true;
     }
 
-    public static string GetPaperSizeName(int mValueOption)
+    public static string GetFileFormatName(int nFileFormat)
     {
         string sValue;
-        switch (mValueOption)
+        switch (nFileFormat)
         {
             case 0:
                 {
@@ -2204,7 +2204,7 @@ public sealed class PrinterNativeApi
                 }
             default:
                 {
-                    sValue = "Unknown file format: " + mValueOption.ToString();
+                    sValue = "Unknown file format: " + nFileFormat.ToString();
                     break;
                 }
         }
@@ -2212,9 +2212,9 @@ public sealed class PrinterNativeApi
     }
 
 
-    public static string GetCodeDescription(int mValueOption)
+    public static string GetColorDepthName(int nColorDepth)
     {
-        switch (mValueOption)
+        switch (nColorDepth)
         {
             case 0:
                 {
@@ -2234,7 +2234,7 @@ public sealed class PrinterNativeApi
                 }
             default:
                 {
-                    return mValueOption.ToString();
+                    return nColorDepth.ToString();
                 }
         }
     }
@@ -2341,19 +2341,19 @@ public sealed class PrinterNativeApi
         SetWindowLong(textBox.Handle, GWL_STYLE, winLong | ES_NUMBER);
     }
 
-    public static bool IsValidEmailAddress(String szPath)
+    public static bool IsValidEmailAddress(String szAddress)
     {
-        EmailAddressValidator exp = new EmailAddressValidator();
-        return exp.IsValid(szPath);
+        EmailAddressValidator validator = new EmailAddressValidator();
+        return validator.IsValid(szAddress);
     }
 
-    public static bool AreValidEmailAddresses(String szPath)
+    public static bool AreValidEmailAddresses(String szAddresses)
     {
-        EmailAddressValidator exp = new EmailAddressValidator();
+        EmailAddressValidator validator = new EmailAddressValidator();
         char[] separator = new char[] {',' , ';' };
-        foreach(String szPathTrim in szPath.Split(separator))
+        foreach(String szAddress in szAddresses.Split(separator))
         {
-            if (exp.IsValid(szPathTrim.Trim()) == false)
+            if (validator.IsValid(szAddress.Trim()) == false)
             {
                 return false;
             }
@@ -2361,27 +2361,27 @@ public sealed class PrinterNativeApi
         return true;
     }
 
-    public static String EncodeHexText(String sKey)
+    public static String EncodeHexText(String sText)
     {
         char[] bChars;
         char[] hexValues = new char[2] { '0', '0' };
         string hex = "0123456789ABCDEF";
-        int bA = 165;
+        int nXorKey = 165;
 
-        if(sKey == null || sKey==string.Empty)
+        if(sText == null || sText==string.Empty)
         {
             return string.Empty;
         }
         // Two hex digits hold one byte: a text with characters above 255 is written as its UTF-8 bytes.
-        if (sKey.Any(c => c > 255))
+        if (sText.Any(c => c > 255))
         {
-            sKey = new string(Array.ConvertAll(Encoding.UTF8.GetBytes(sKey), b => (char)b));
+            sText = new string(Array.ConvertAll(Encoding.UTF8.GetBytes(sText), b => (char)b));
         }
-        bChars = new char[2 * sKey.Length];
-        for (int i = 0; i < sKey.Length; ++i)
+        bChars = new char[2 * sText.Length];
+        for (int i = 0; i < sText.Length; ++i)
         {          
-            int value = (int)sKey[i];
-            value = value ^ bA;
+            int value = sText[i];
+            value = value ^ nXorKey;
 
             int j = 1;
             while(value!=0)
@@ -2396,8 +2396,7 @@ public sealed class PrinterNativeApi
 
             hexValues[0] = hexValues[1] = '0';
         }
-        string enc = new string(bChars);
-        return enc.TrimEnd('\0');
+        return new string(bChars).TrimEnd('\0');
     }
 
     //Member Classes

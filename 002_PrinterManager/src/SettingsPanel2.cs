@@ -224,7 +224,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
 
         if (oPrinter.IsDriverCollated())
         {
-            this.sPrintingTipsUrl = PrinterNativeApi.DescribeDevModeFields(this.oCurrentPrinter.GetDriverFlags());
+            this.sPrintingTipsUrl = PrinterNativeApi.GetScriptProgramName(this.oCurrentPrinter.GetDriverFlags());
             this.lkbPrintingTips.Visible = this.sPrintingTipsUrl != string.Empty;
         }
         else
