@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 public sealed class ItemSelectionPanel : UserControl, IConfigurable
 {
-    private System.EventHandler committed;
+    private System.EventHandler applied;
 
     private System.EventHandler changed;
 
     private System.EventHandler<ItemChangedArgs> item_changed;
 
-    private System.EventHandler cancelled;
+    private System.EventHandler properties_requested;
 
     private bool initial_enabled;
 
@@ -19,17 +19,17 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
 
     private System.Windows.Forms.CheckBox enable_checkbox;
 
-    private System.Windows.Forms.GroupBox path_groupbox;
+    private System.Windows.Forms.GroupBox connections_groupbox;
 
-    private System.Windows.Forms.Label labelPrintFields;
+    private System.Windows.Forms.Label connection_label;
 
-    private System.Windows.Forms.ListBox printer_lists;
+    private System.Windows.Forms.ListBox connections_list;
 
-    private System.Windows.Forms.Button button3;
+    private System.Windows.Forms.Button delete_button;
 
-    private System.Windows.Forms.Button button4;
+    private System.Windows.Forms.Button edit_button;
 
-    private System.Windows.Forms.Button button1;
+    private System.Windows.Forms.Button add_button;
 
     private string initial_selection = string.Empty;
 
@@ -40,106 +40,106 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
 
     public void AddApplied(System.EventHandler value)
     {
-        System.EventHandler required = committed;
-        System.EventHandler located;
+        System.EventHandler current = applied;
+        System.EventHandler original;
         do
         {
-            located = required;
-            System.EventHandler source = (System.EventHandler)System.Delegate.Combine(located, value);
-            required = System.Threading.Interlocked.CompareExchange(ref committed, source, located);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref applied, updated, original);
         }
-        while ((object)required != located);
+        while ((object)current != original);
     }
 
-    public void RemoveCommitted(System.EventHandler value)
+    public void RemoveApplied(System.EventHandler value)
     {
-        System.EventHandler required = committed;
-        System.EventHandler located;
+        System.EventHandler current = applied;
+        System.EventHandler original;
         do
         {
-            located = required;
-            System.EventHandler source = (System.EventHandler)System.Delegate.Remove(located, value);
-            required = System.Threading.Interlocked.CompareExchange(ref committed, source, located);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref applied, updated, original);
         }
-        while ((object)required != located);
+        while ((object)current != original);
     }
 
     public void AddChanged(System.EventHandler value)
     {
-        System.EventHandler required = changed;
-        System.EventHandler located;
+        System.EventHandler current = changed;
+        System.EventHandler original;
         do
         {
-            located = required;
-            System.EventHandler source = (System.EventHandler)System.Delegate.Combine(located, value);
-            required = System.Threading.Interlocked.CompareExchange(ref changed, source, located);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref changed, updated, original);
         }
-        while ((object)required != located);
+        while ((object)current != original);
     }
 
     public void RemoveChanged(System.EventHandler value)
     {
-        System.EventHandler required = changed;
-        System.EventHandler located;
+        System.EventHandler current = changed;
+        System.EventHandler original;
         do
         {
-            located = required;
-            System.EventHandler source = (System.EventHandler)System.Delegate.Remove(located, value);
-            required = System.Threading.Interlocked.CompareExchange(ref changed, source, located);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref changed, updated, original);
         }
-        while ((object)required != located);
+        while ((object)current != original);
     }
 
     public void AddItemChanged(System.EventHandler<ItemChangedArgs> value)
     {
-        System.EventHandler<ItemChangedArgs> eventHandler = item_changed;
-        System.EventHandler<ItemChangedArgs> eventHandler2;
+        System.EventHandler<ItemChangedArgs> current = item_changed;
+        System.EventHandler<ItemChangedArgs> original;
         do
         {
-            eventHandler2 = eventHandler;
-            System.EventHandler<ItemChangedArgs> value2 = (System.EventHandler<ItemChangedArgs>)System.Delegate.Combine(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref item_changed, value2, eventHandler2);
+            original = current;
+            System.EventHandler<ItemChangedArgs> updated = (System.EventHandler<ItemChangedArgs>)System.Delegate.Combine(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref item_changed, updated, original);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != original);
     }
 
     public void RemoveItemChanged(System.EventHandler<ItemChangedArgs> value)
     {
-        System.EventHandler<ItemChangedArgs> eventHandler = item_changed;
-        System.EventHandler<ItemChangedArgs> eventHandler2;
+        System.EventHandler<ItemChangedArgs> current = item_changed;
+        System.EventHandler<ItemChangedArgs> original;
         do
         {
-            eventHandler2 = eventHandler;
-            System.EventHandler<ItemChangedArgs> value2 = (System.EventHandler<ItemChangedArgs>)System.Delegate.Remove(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref item_changed, value2, eventHandler2);
+            original = current;
+            System.EventHandler<ItemChangedArgs> updated = (System.EventHandler<ItemChangedArgs>)System.Delegate.Remove(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref item_changed, updated, original);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != original);
     }
 
     public void AddPropertiesRequested(System.EventHandler value)
     {
-        System.EventHandler eventHandler = cancelled;
-        System.EventHandler eventHandler2;
+        System.EventHandler current = properties_requested;
+        System.EventHandler original;
         do
         {
-            eventHandler2 = eventHandler;
-            System.EventHandler value2 = (System.EventHandler)System.Delegate.Combine(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref cancelled, value2, eventHandler2);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Combine(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref properties_requested, updated, original);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != original);
     }
 
-    public void RemoveCancelled(System.EventHandler value)
+    public void RemovePropertiesRequested(System.EventHandler value)
     {
-        System.EventHandler eventHandler = cancelled;
-        System.EventHandler eventHandler2;
+        System.EventHandler current = properties_requested;
+        System.EventHandler original;
         do
         {
-            eventHandler2 = eventHandler;
-            System.EventHandler value2 = (System.EventHandler)System.Delegate.Remove(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref cancelled, value2, eventHandler2);
+            original = current;
+            System.EventHandler updated = (System.EventHandler)System.Delegate.Remove(original, value);
+            current = System.Threading.Interlocked.CompareExchange(ref properties_requested, updated, original);
         }
-        while ((object)eventHandler != eventHandler2);
+        while ((object)current != original);
     }
 
     private void UpdateControls()
@@ -150,15 +150,15 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         {
             enabled = enable_checkbox.Checked;
         }
-        path_groupbox.Enabled = enabled;
-        if (printer_lists.SelectedItems.Count > 0)
+        connections_groupbox.Enabled = enabled;
+        if (connections_list.SelectedItems.Count > 0)
         {
-            button4.Enabled = true;
-            button3.Enabled = true;
+            edit_button.Enabled = true;
+            delete_button.Enabled = true;
             return;
         }
-        button4.Enabled = false;
-        button3.Enabled = false;
+        edit_button.Enabled = false;
+        delete_button.Enabled = false;
     }
 
     public void ResetToSaved()
@@ -166,7 +166,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         enable_checkbox.Checked = initial_enabled;
         if (initial_selection != string.Empty)
         {
-            printer_lists.SelectedItem = initial_selection;
+            connections_list.SelectedItem = initial_selection;
         }
         UpdateControls();
     }
@@ -182,9 +182,9 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         {
             summary = string.Concat(summary, StringDecoder.DecodeString(-709449741), PrinterNativeApi.BoolToText(enable_checkbox.Checked), StringDecoder.DecodeString(-709432322));
         }
-        if (enable_checkbox.Checked && (string)printer_lists.SelectedItem != initial_selection)
+        if (enable_checkbox.Checked && (string)connections_list.SelectedItem != initial_selection)
         {
-            summary = string.Concat(summary, StringDecoder.DecodeString(-709449748), (string)printer_lists.SelectedItem, StringDecoder.DecodeString(-709432322));
+            summary = string.Concat(summary, StringDecoder.DecodeString(-709449748), (string)connections_list.SelectedItem, StringDecoder.DecodeString(-709432322));
         }
         return summary;
     }
@@ -201,9 +201,9 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         }
         if (enable_checkbox.Checked)
         {
-            if (printer_lists.SelectedItems.Count > 0)
+            if (connections_list.SelectedItems.Count > 0)
             {
-                return (string)printer_lists.SelectedItem != initial_selection;
+                return (string)connections_list.SelectedItem != initial_selection;
             }
             return initial_selection != string.Empty;
         }
@@ -219,9 +219,9 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         PrinterNativeApi.SetFTPEnabled(profile.GetDevModeHandle(), enable_checkbox.Checked);
         if (enable_checkbox.Checked)
         {
-            if (printer_lists.SelectedItems.Count > 0)
+            if (connections_list.SelectedItems.Count > 0)
             {
-                int connection = PrinterNativeApi.GetFTPConnectionByName(profile.GetDevModeHandle(), (string)printer_lists.SelectedItem);
+                int connection = PrinterNativeApi.GetFTPConnectionByName(profile.GetDevModeHandle(), (string)connections_list.SelectedItem);
                 PrinterNativeApi.SetSelectedFTPConnection(profile.GetDevModeHandle(), connection);
                 return;
             }
@@ -242,20 +242,20 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         {
             initial_enabled = enable_checkbox.Checked;
         }
-        printer_lists.Items.Clear();
+        connections_list.Items.Clear();
         int count = PrinterNativeApi.GetFTPConnectionCount(profile.GetDevModeHandle());
         for (int index = 0; index < count; index++)
         {
             int connection = PrinterNativeApi.GetFTPConnectionByIndex(profile.GetDevModeHandle(), index);
-            printer_lists.Items.Add(PrinterNativeApi.GetFtpConnectionNameText(profile.GetDevModeHandle(), connection));
+            connections_list.Items.Add(PrinterNativeApi.GetFtpConnectionNameText(profile.GetDevModeHandle(), connection));
         }
-        if (printer_lists.Items.Count > 0)
+        if (connections_list.Items.Count > 0)
         {
             int selected = PrinterNativeApi.GetSelectedFTPConnection(profile.GetDevModeHandle());
-            printer_lists.SelectedItem = PrinterNativeApi.GetFtpConnectionNameText(profile.GetDevModeHandle(), selected);
+            connections_list.SelectedItem = PrinterNativeApi.GetFtpConnectionNameText(profile.GetDevModeHandle(), selected);
             if (captureState)
             {
-                initial_selection = (string)printer_lists.SelectedItem;
+                initial_selection = (string)connections_list.SelectedItem;
             }
         }
         UpdateControls();
@@ -269,16 +269,16 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         }
         if (enable_checkbox.Checked)
         {
-            if (printer_lists.Items.Count == 0)
+            if (connections_list.Items.Count == 0)
             {
                 MessageBox.Show(StringDecoder.DecodeString(-709449787), StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                printer_lists.Focus();
+                connections_list.Focus();
                 return false;
             }
-            if (printer_lists.SelectedItems.Count == 0)
+            if (connections_list.SelectedItems.Count == 0)
             {
                 MessageBox.Show(StringDecoder.DecodeString(-709450652), StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                printer_lists.Focus();
+                connections_list.Focus();
                 return false;
             }
         }
@@ -289,7 +289,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
     {
     }
 
-    private void printer_lists_SelectedIndexChanged(object sender, System.EventArgs e)
+    private void connections_list_SelectedIndexChanged(object sender, System.EventArgs e)
     {
         UpdateControls();
         if (changed != null)
@@ -307,18 +307,18 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         }
     }
 
-    private void on_inserted(object sender, System.EventArgs e)
+    private void on_enter(object sender, System.EventArgs e)
     {
     }
 
     private void on_create(object sender, System.EventArgs e)
     {
-        SettingsForm2 model = new SettingsForm2(profile);
-        if (model.ShowDialog() == DialogResult.OK)
+        SettingsForm2 dialog = new SettingsForm2(profile);
+        if (dialog.ShowDialog() == DialogResult.OK)
         {
-            bool checked3 = enable_checkbox.Checked;
+            bool upload_enabled = enable_checkbox.Checked;
             LoadProfile(profile, true);
-            enable_checkbox.Checked = checked3;
+            enable_checkbox.Checked = upload_enabled;
             if (changed != null)
             {
                 changed.Invoke(this, e);
@@ -328,14 +328,14 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
 
     private void edit_on_click(object sender, System.EventArgs e)
     {
-        if (printer_lists.SelectedItems.Count > 0)
+        if (connections_list.SelectedItems.Count > 0)
         {
-            var model = new SettingsForm2(profile, (string)printer_lists.SelectedItem);
-            if (model.ShowDialog() == DialogResult.OK)
+            var dialog = new SettingsForm2(profile, (string)connections_list.SelectedItem);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                var marked = enable_checkbox.Checked;
+                var upload_enabled = enable_checkbox.Checked;
                 LoadProfile(profile, true);
-                enable_checkbox.Checked = marked;
+                enable_checkbox.Checked = upload_enabled;
                 if (changed != null)
                 {
                     changed.Invoke(this, e);
@@ -346,12 +346,12 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
 
     private void del_on_click(object sender, System.EventArgs e)
     {
-        if (printer_lists.SelectedItems.Count > 0 && MessageBox.Show(StringDecoder.DecodeString(-709450598), StringDecoder.DecodeString(-709432023), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (connections_list.SelectedItems.Count > 0 && MessageBox.Show(StringDecoder.DecodeString(-709450598), StringDecoder.DecodeString(-709432023), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            PrinterNativeApi.DeleteFTPConnection(profile.GetDevModeHandle(), PrinterNativeApi.GetFTPConnectionByName(profile.GetDevModeHandle(), (string)printer_lists.SelectedItem));
-            bool check = enable_checkbox.Checked;
+            PrinterNativeApi.DeleteFTPConnection(profile.GetDevModeHandle(), PrinterNativeApi.GetFTPConnectionByName(profile.GetDevModeHandle(), (string)connections_list.SelectedItem));
+            bool upload_enabled = enable_checkbox.Checked;
             LoadProfile(profile, true);
-            enable_checkbox.Checked = check;
+            enable_checkbox.Checked = upload_enabled;
             if (changed != null)
             {
                 changed.Invoke(this, e);
@@ -371,13 +371,13 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
     private void InitializeComponent()
     {
         enable_checkbox = new System.Windows.Forms.CheckBox();
-        path_groupbox = new System.Windows.Forms.GroupBox();
-        button3 = new System.Windows.Forms.Button();
-        button4 = new System.Windows.Forms.Button();
-        button1 = new System.Windows.Forms.Button();
-        printer_lists = new System.Windows.Forms.ListBox();
-        labelPrintFields = new System.Windows.Forms.Label();
-        path_groupbox.SuspendLayout();
+        connections_groupbox = new System.Windows.Forms.GroupBox();
+        delete_button = new System.Windows.Forms.Button();
+        edit_button = new System.Windows.Forms.Button();
+        add_button = new System.Windows.Forms.Button();
+        connections_list = new System.Windows.Forms.ListBox();
+        connection_label = new System.Windows.Forms.Label();
+        connections_groupbox.SuspendLayout();
         SuspendLayout();
         enable_checkbox.AutoSize = true;
         enable_checkbox.Location = new System.Drawing.Point(3, 10);
@@ -387,65 +387,65 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         enable_checkbox.Text = StringDecoder.DecodeString(-709450477);
         enable_checkbox.UseVisualStyleBackColor = true;
         enable_checkbox.CheckedChanged += on_update;
-        path_groupbox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
-        path_groupbox.Controls.Add(button3);
-        path_groupbox.Controls.Add(button4);
-        path_groupbox.Controls.Add(button1);
-        path_groupbox.Controls.Add(printer_lists);
-        path_groupbox.Controls.Add(labelPrintFields);
-        path_groupbox.Location = new System.Drawing.Point(3, 40);
-        path_groupbox.Name = StringDecoder.DecodeString(-709431538);
-        path_groupbox.Size = new System.Drawing.Size(524, 371);
-        path_groupbox.TabIndex = 1;
-        path_groupbox.TabStop = false;
-        path_groupbox.Text = StringDecoder.DecodeString(-709450481);
-        path_groupbox.Enter += on_inserted;
-        button3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-        button3.Location = new System.Drawing.Point(385, 102);
-        button3.Name = StringDecoder.DecodeString(-709427314);
-        button3.Size = new System.Drawing.Size(120, 23);
-        button3.TabIndex = 4;
-        button3.Text = StringDecoder.DecodeString(-709427202);
-        button3.UseVisualStyleBackColor = true;
-        button3.Click += del_on_click;
-        button4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-        button4.Location = new System.Drawing.Point(385, 73);
-        button4.Name = StringDecoder.DecodeString(-709427219);
-        button4.Size = new System.Drawing.Size(120, 23);
-        button4.TabIndex = 3;
-        button4.Text = StringDecoder.DecodeString(-709427245);
-        button4.UseVisualStyleBackColor = true;
-        button4.Click += edit_on_click;
-        button1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-        button1.Location = new System.Drawing.Point(385, 44);
-        button1.Name = StringDecoder.DecodeString(-709450399);
-        button1.Size = new System.Drawing.Size(120, 23);
-        button1.TabIndex = 2;
-        button1.Text = StringDecoder.DecodeString(-709450412);
-        button1.UseVisualStyleBackColor = true;
-        button1.Click += on_create;
-        printer_lists.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
-        printer_lists.FormattingEnabled = true;
-        printer_lists.Location = new System.Drawing.Point(20, 44);
-        printer_lists.Name = StringDecoder.DecodeString(-709450429);
-        printer_lists.Size = new System.Drawing.Size(346, 303);
-        printer_lists.TabIndex = 1;
-        printer_lists.SelectedIndexChanged += printer_lists_SelectedIndexChanged;
-        labelPrintFields.AutoSize = true;
-        labelPrintFields.Location = new System.Drawing.Point(17, 28);
-        labelPrintFields.Name = StringDecoder.DecodeString(-709432759);
-        labelPrintFields.Size = new System.Drawing.Size(234, 13);
-        labelPrintFields.TabIndex = 0;
-        labelPrintFields.Text = StringDecoder.DecodeString(-709450305);
+        connections_groupbox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
+        connections_groupbox.Controls.Add(delete_button);
+        connections_groupbox.Controls.Add(edit_button);
+        connections_groupbox.Controls.Add(add_button);
+        connections_groupbox.Controls.Add(connections_list);
+        connections_groupbox.Controls.Add(connection_label);
+        connections_groupbox.Location = new System.Drawing.Point(3, 40);
+        connections_groupbox.Name = StringDecoder.DecodeString(-709431538);
+        connections_groupbox.Size = new System.Drawing.Size(524, 371);
+        connections_groupbox.TabIndex = 1;
+        connections_groupbox.TabStop = false;
+        connections_groupbox.Text = StringDecoder.DecodeString(-709450481);
+        connections_groupbox.Enter += on_enter;
+        delete_button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+        delete_button.Location = new System.Drawing.Point(385, 102);
+        delete_button.Name = StringDecoder.DecodeString(-709427314);
+        delete_button.Size = new System.Drawing.Size(120, 23);
+        delete_button.TabIndex = 4;
+        delete_button.Text = StringDecoder.DecodeString(-709427202);
+        delete_button.UseVisualStyleBackColor = true;
+        delete_button.Click += del_on_click;
+        edit_button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+        edit_button.Location = new System.Drawing.Point(385, 73);
+        edit_button.Name = StringDecoder.DecodeString(-709427219);
+        edit_button.Size = new System.Drawing.Size(120, 23);
+        edit_button.TabIndex = 3;
+        edit_button.Text = StringDecoder.DecodeString(-709427245);
+        edit_button.UseVisualStyleBackColor = true;
+        edit_button.Click += edit_on_click;
+        add_button.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+        add_button.Location = new System.Drawing.Point(385, 44);
+        add_button.Name = StringDecoder.DecodeString(-709450399);
+        add_button.Size = new System.Drawing.Size(120, 23);
+        add_button.TabIndex = 2;
+        add_button.Text = StringDecoder.DecodeString(-709450412);
+        add_button.UseVisualStyleBackColor = true;
+        add_button.Click += on_create;
+        connections_list.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
+        connections_list.FormattingEnabled = true;
+        connections_list.Location = new System.Drawing.Point(20, 44);
+        connections_list.Name = StringDecoder.DecodeString(-709450429);
+        connections_list.Size = new System.Drawing.Size(346, 303);
+        connections_list.TabIndex = 1;
+        connections_list.SelectedIndexChanged += connections_list_SelectedIndexChanged;
+        connection_label.AutoSize = true;
+        connection_label.Location = new System.Drawing.Point(17, 28);
+        connection_label.Name = StringDecoder.DecodeString(-709432759);
+        connection_label.Size = new System.Drawing.Size(234, 13);
+        connection_label.TabIndex = 0;
+        connection_label.Text = StringDecoder.DecodeString(-709450305);
         base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
         base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        base.Controls.Add(path_groupbox);
+        base.Controls.Add(connections_groupbox);
         base.Controls.Add(enable_checkbox);
         base.Name = StringDecoder.DecodeString(-709450252);
         base.Size = new System.Drawing.Size(530, 414);
         base.Load += on_load;
-        path_groupbox.ResumeLayout(false);
-        path_groupbox.PerformLayout();
+        connections_groupbox.ResumeLayout(false);
+        connections_groupbox.PerformLayout();
         ResumeLayout(false);
         PerformLayout();
     }

@@ -250,10 +250,10 @@ public sealed class SettingsForm2 : Form
 			return false;
 		}
 
-		int lv = -1;
-		try { lv = int.Parse(txtPort.Text); }
-		catch { lv = -1; }
-		if (lv < 1 || lv > 65535)
+		int portNumber = -1;
+		try { portNumber = int.Parse(txtPort.Text); }
+		catch { portNumber = -1; }
+		if (portNumber < 1 || portNumber > 65535)
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-709439466), StringDecoder.DecodeString(-709432023),
 				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -282,10 +282,10 @@ public sealed class SettingsForm2 : Form
 				return false;
 			}
 
-			lv = -1;
-			try { lv = int.Parse(txtProxyPort.Text); }
-			catch { lv = -1; }
-			if (lv < 1 || lv > 65535)
+			portNumber = -1;
+			try { portNumber = int.Parse(txtProxyPort.Text); }
+			catch { portNumber = -1; }
+			if (portNumber < 1 || portNumber > 65535)
 			{
 				MessageBox.Show(StringDecoder.DecodeString(-709439466), StringDecoder.DecodeString(-709432023),
 					MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -306,14 +306,14 @@ public sealed class SettingsForm2 : Form
 
 		if (chkLogging.Checked)
 		{
-			string tmp = txtLogFile.Text;
-			if (!PrinterNativeApi.ValidateWritableFilePath(ref tmp))
+			string logFilePath = txtLogFile.Text;
+			if (!PrinterNativeApi.ValidateWritableFilePath(ref logFilePath))
 			{
 				tabOpts.SelectedIndex = 2;
 				txtLogFile.Focus();
 				return false;
 			}
-			txtLogFile.Text = tmp;
+			txtLogFile.Text = logFilePath;
 		}
 
 		return true;
@@ -444,15 +444,15 @@ public sealed class SettingsForm2 : Form
 		this.Close();
 	}
 
-	private bool OnBeforeRunAsProcess()
+	private bool TestConnection()
 	{
-		string keyguid = StringDecoder.DecodeString(-709439230);
-		string uid = profile.GetPrinterName();
-		string keys = StringDecoder.DecodeString(-709439125);
-		string args;
+		string keyRoot = StringDecoder.DecodeString(-709439230);
+		string printerName = profile.GetPrinterName();
+		string separator = StringDecoder.DecodeString(-709439125);
+		string keyPath;
 		RegistryKey sk = null;
 		Process p = null;
-		args = keyguid + uid + keys + Guid.NewGuid().ToString();
+		keyPath = keyRoot + printerName + separator + Guid.NewGuid().ToString();
 		try
 		{
 			string program = PrinterNativeApi.GetFtpProgramFileText(profile.GetDevModeHandle());
@@ -466,7 +466,7 @@ public sealed class SettingsForm2 : Form
 				StringDecoder.DecodeString(-709439752), StringDecoder.DecodeString(-709439766)).Replace(
 				StringDecoder.DecodeString(-709439773), StringDecoder.DecodeString(-709439766)));
 
-			sk = Registry.CurrentUser.CreateSubKey(args);
+			sk = Registry.CurrentUser.CreateSubKey(keyPath);
 			sk.SetValue(StringDecoder.DecodeString(-709438989), txtName.Text);
 			sk.SetValue(StringDecoder.DecodeString(-709438999), txtAddress.Text);
 			sk.SetValue(StringDecoder.DecodeString(-709439036), cbSecurityMode.SelectedIndex.ToString());
@@ -511,14 +511,14 @@ public sealed class SettingsForm2 : Form
 			sk.SetValue(StringDecoder.DecodeString(-709447763), string.Empty);
 
 			#region 创建进程并等待其结束
-			p = Process.Start(program, StringDecoder.DecodeString(-709439686) + args + StringDecoder.DecodeString(-709439686));
+			p = Process.Start(program, StringDecoder.DecodeString(-709439686) + keyPath + StringDecoder.DecodeString(-709439686));
 
 			if (p.WaitForExit(60000))
 			{
 				int exitCode = p.ExitCode & 65535;
-				int addi = 0;
+				int replyCode = 0;
 				if (exitCode == 9)
-					addi = p.ExitCode >> 16;
+					replyCode = p.ExitCode >> 16;
 
 				if (exitCode == 0)
 				{
@@ -527,14 +527,14 @@ public sealed class SettingsForm2 : Form
 				}
 				else
 				{
-					string ret = (string)sk.GetValue(StringDecoder.DecodeString(-709447763));
-					if (ret != string.Empty)
+					string resultText = (string)sk.GetValue(StringDecoder.DecodeString(-709447763));
+					if (resultText != string.Empty)
 					{
-						MessageBox.Show(ret, StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBox.Show(resultText, StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 					else
 					{
-						switch (addi)
+						switch (replyCode)
 						{
 							case 0:
 								MessageBox.Show(StringDecoder.DecodeString(-709447729) + exitCode.ToString(),
@@ -546,7 +546,7 @@ public sealed class SettingsForm2 : Form
 									MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 								break;
 							default:
-								MessageBox.Show(StringDecoder.DecodeString(-709448687) + addi.ToString(),
+								MessageBox.Show(StringDecoder.DecodeString(-709448687) + replyCode.ToString(),
 									StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 								break;
 						}
@@ -576,18 +576,18 @@ public sealed class SettingsForm2 : Form
 					p.Close();
 				if (sk != null)
 					sk.Close();
-				Registry.CurrentUser.DeleteSubKey(args);
+				Registry.CurrentUser.DeleteSubKey(keyPath);
 			}
 			catch { }
 		}
 		return true;
 	}
 
-	private void OnMod(object sender, EventArgs e)
+	private void OnTest(object sender, EventArgs e)
 	{
 		if (!OnBeforeSave())
 			return;
-		OnBeforeRunAsProcess();
+		TestConnection();
 	}
 
 	private void OnFileOpen(object sender, EventArgs e)
@@ -1235,7 +1235,7 @@ public sealed class SettingsForm2 : Form
 		this.btnTest.TabIndex = 2;
 		this.btnTest.Text = StringDecoder.DecodeString(-709449869);
 		this.btnTest.UseVisualStyleBackColor = true;
-		this.btnTest.Click += new EventHandler(this.OnMod);
+		this.btnTest.Click += new EventHandler(this.OnTest);
 		// 
 		// btnOk
 		// 

@@ -40,7 +40,7 @@ public class MainWindowTests
         {
             Support.Get<ComboBox>(form, "printerComboBox").SelectedItem = "BlackIce TIFF";
             Assert.Equal(@"\\tmp\pm-out\tiff\", Support.Get<TextBox>(Support.Page<SettingsPanel2>(form), "txtOutputFolderPath").Text);
-            ListBox connections = Support.Get<ListBox>(Support.Page<ItemSelectionPanel>(form), "printer_lists");
+            ListBox connections = Support.Get<ListBox>(Support.Page<ItemSelectionPanel>(form), "connections_list");
             Assert.Equal(new[] { "Scanner FTP", "Archive FTP" }, connections.Items.Cast<string>());
             Assert.Equal("SCAN-0001", Support.Get<TextBox>(Support.Page<DatabasePage>(form), "barcodeValueTextBox").Text);
         }

@@ -175,19 +175,19 @@ public class PageTests
         {
             Support.ClickSidebarItem(form, 5);
             ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
-            ListBox connections = Support.Get<ListBox>(page, "printer_lists");
+            ListBox connections = Support.Get<ListBox>(page, "connections_list");
 
-            Support.Modal(() => Support.Click(page, "button1"), FillConnection("Test FTP", "ftp.test.example"));
+            Support.Modal(() => Support.Click(page, "add_button"), FillConnection("Test FTP", "ftp.test.example"));
             Assert.Contains("Test FTP", connections.Items.Cast<string>());
             Assert.Equal("Test FTP", Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
             Assert.Equal("21", Support.Setting(data, "BlackIce PDF", "FTP.3.Port"));
 
             connections.SelectedItem = "Test FTP";
-            Support.Modal(() => Support.Click(page, "button4"), FillConnection("Test FTP", "ftp2.test.example"));
+            Support.Modal(() => Support.Click(page, "edit_button"), FillConnection("Test FTP", "ftp2.test.example"));
             Assert.Equal("ftp2.test.example", Support.Setting(data, "BlackIce PDF", "FTP.3.Address"));
 
             connections.SelectedItem = "Test FTP";
-            Support.Modal(() => Support.Click(page, "button3"), Support.Reply(DialogResult.Yes));
+            Support.Modal(() => Support.Click(page, "delete_button"), Support.Reply(DialogResult.Yes));
             Assert.DoesNotContain("Test FTP", connections.Items.Cast<string>());
             Assert.Null(Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
 
@@ -236,10 +236,10 @@ public class PageTests
         {
             Support.ClickSidebarItem(form, 5);
             ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
-            Support.Get<ListBox>(page, "printer_lists").SelectedItem = "Office FTP";
+            Support.Get<ListBox>(page, "connections_list").SelectedItem = "Office FTP";
             List<string> texts = new List<string>();
             foreach (string password in new[] { null, "wrong-secret", "пароль" })
-                texts.AddRange(Support.Modal(() => Support.Click(page, "button4"), Support.Later(dialog =>
+                texts.AddRange(Support.Modal(() => Support.Click(page, "edit_button"), Support.Later(dialog =>
                 {
                     Support.Get<TextBox>(dialog, "txtAddress").Text = "127.0.0.1";
                     Support.Get<TextBox>(dialog, "txtPort").Text = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
