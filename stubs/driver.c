@@ -1423,7 +1423,7 @@ EXPORT BOOL32 GetProfileDescription(wchar16 *buf, const wchar16 *printer, const 
 /* Mydll_NT.dll                                                         */
 /* ------------------------------------------------------------------ */
 
-/* The scheduler button (SettingsPanel2): hwnd, title, printer. Logged. */
+/* The register-driver button (SettingsPanel2): hwnd, title, printer. Logged. */
 EXPORT BOOL32 RegisterPrinterDriver(void *hwnd, const wchar16 *title, const wchar16 *printer)
 {
     char path[PATH_MAX];

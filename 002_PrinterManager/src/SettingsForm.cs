@@ -107,13 +107,13 @@ public sealed class SettingsForm : Form
         LoadProfile(CurrentProfile, false);
     }
 
-    private void LoadProfile(PrinterNativeApi.PrinterProfile profile, bool force)
+    private void LoadProfile(PrinterNativeApi.PrinterProfile profile, bool storeAsOriginal)
     {
         foreach (UserControl page in pages)
             if (page != null)
                 try
                 {
-                    ((IConfigurable)page).LoadProfile(profile, force);
+                    ((IConfigurable)page).LoadProfile(profile, storeAsOriginal);
                 }
                 catch
                 {

@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 public sealed class SettingsPanel : UserControl, IConfigurable
 {
-	private EventHandler changingHandlers;
+	private EventHandler appliedHandlers;
 
-	private EventHandler committedHandlers;
+	private EventHandler changedHandlers;
 
 	private EventHandler<ItemChangedArgs> itemChangedHandlers;
 
-	private EventHandler closingHandlers;
+	private EventHandler propertiesRequestedHandlers;
 
 	private PrinterNativeApi.PrinterProfile profile;
 
@@ -25,59 +25,59 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 
 	private System.Windows.Forms.TextBox notesTextBox;
 
-	public event EventHandler Changing
+	public event EventHandler Applied
 	{
 		add
 		{
-			EventHandler eventHandler = changingHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = appliedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref changingHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Combine(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref appliedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 		remove
 		{
-			EventHandler eventHandler = changingHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = appliedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Remove(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref changingHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Remove(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref appliedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 	}
 
-	public event EventHandler Committed
+	public event EventHandler Changed
 	{
 		add
 		{
-			EventHandler eventHandler = committedHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = changedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref committedHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Combine(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref changedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 		remove
 		{
-			EventHandler eventHandler = committedHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = changedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Remove(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref committedHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Remove(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref changedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 	}
 
@@ -85,71 +85,71 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 	{
 		add
 		{
-			EventHandler<ItemChangedArgs> eventHandler = itemChangedHandlers;
-			EventHandler<ItemChangedArgs> eventHandler2;
+			EventHandler<ItemChangedArgs> current = itemChangedHandlers;
+			EventHandler<ItemChangedArgs> original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler<ItemChangedArgs> value2 = (EventHandler<ItemChangedArgs>)System.Delegate.Combine(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<ItemChangedArgs>>(ref itemChangedHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler<ItemChangedArgs> updated = (EventHandler<ItemChangedArgs>)System.Delegate.Combine(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler<ItemChangedArgs>>(ref itemChangedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 		remove
 		{
-			EventHandler<ItemChangedArgs> eventHandler = itemChangedHandlers;
-			EventHandler<ItemChangedArgs> eventHandler2;
+			EventHandler<ItemChangedArgs> current = itemChangedHandlers;
+			EventHandler<ItemChangedArgs> original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler<ItemChangedArgs> value2 = (EventHandler<ItemChangedArgs>)System.Delegate.Remove(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler<ItemChangedArgs>>(ref itemChangedHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler<ItemChangedArgs> updated = (EventHandler<ItemChangedArgs>)System.Delegate.Remove(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler<ItemChangedArgs>>(ref itemChangedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 	}
 
-	public event EventHandler Closing
+	public event EventHandler PropertiesRequested
 	{
 		add
 		{
-			EventHandler eventHandler = closingHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = propertiesRequestedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Combine(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref closingHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Combine(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref propertiesRequestedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 		remove
 		{
-			EventHandler eventHandler = closingHandlers;
-			EventHandler eventHandler2;
+			EventHandler current = propertiesRequestedHandlers;
+			EventHandler original;
 			do
 			{
-				eventHandler2 = eventHandler;
-				EventHandler value2 = (EventHandler)System.Delegate.Remove(eventHandler2, value);
-				eventHandler = System.Threading.Interlocked.CompareExchange<EventHandler>(ref closingHandlers, value2, eventHandler2);
+				original = current;
+				EventHandler updated = (EventHandler)System.Delegate.Remove(original, value);
+				current = System.Threading.Interlocked.CompareExchange<EventHandler>(ref propertiesRequestedHandlers, updated, original);
 			}
-			while ((object)eventHandler != eventHandler2);
+			while ((object)current != original);
 		}
 	}
 
 	public void AddChanged(EventHandler handler)
 	{
-		Committed += handler;
+		Changed += handler;
 	}
 
 	public void AddApplied(EventHandler handler)
 	{
-		Changing += handler;
+		Applied += handler;
 	}
 
 	public void AddPropertiesRequested(EventHandler handler)
 	{
-		Closing += handler;
+		PropertiesRequested += handler;
 	}
 
 	public void AddItemChanged(EventHandler<ItemChangedArgs> handler)
@@ -195,10 +195,10 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 
 	private int FindLastSelectedIndex()
 	{
-		string text = PrinterNativeApi.GetLastSelectedProfileName(profile.GetPrinterName());
+		string lastProfileName = PrinterNativeApi.GetLastSelectedProfileName(profile.GetPrinterName());
 		for (int i = 0; i < profileComboBox.Items.Count; i++)
 		{
-			if ((string)profileComboBox.Items[i] == text)
+			if ((string)profileComboBox.Items[i] == lastProfileName)
 			{
 				return i;
 			}
@@ -206,30 +206,30 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 		return 0;
 	}
 
-	public void LoadProfile(PrinterNativeApi.PrinterProfile printerProfile, bool initial)
+	public void LoadProfile(PrinterNativeApi.PrinterProfile printerProfile, bool storeAsOriginal)
 	{
 		profile = printerProfile;
-		int num = 0;
-		if (!PrinterNativeApi.GetNumberOfProfiles(profile.GetPrinterName(), ref num))
+		int profileCount = 0;
+		if (!PrinterNativeApi.GetNumberOfProfiles(profile.GetPrinterName(), ref profileCount))
 		{
-			num = 0;
+			profileCount = 0;
 		}
 		profileComboBox.Items.Clear();
 		profileComboBox.Items.Add("Select Default Printer");
-		int num2 = 0;
-		for (int i = 0; i < num; i++)
+		int addedCount = 0;
+		for (int i = 0; i < profileCount; i++)
 		{
-			string text = PrinterNativeApi.GetProfileNameAt(profile.GetPrinterName(), i);
-			if (text != string.Empty)
+			string profileName = PrinterNativeApi.GetProfileNameAt(profile.GetPrinterName(), i);
+			if (profileName != string.Empty)
 			{
-				profileComboBox.Items.Add(text);
-				num2++;
+				profileComboBox.Items.Add(profileName);
+				addedCount++;
 			}
 		}
 		savedIndex = FindLastSelectedIndex();
 		profileComboBox.SelectedIndex = savedIndex;
 		notesTextBox.Text = PrinterNativeApi.GetProfileDescriptionFor(profile.GetPrinterName(), profileComboBox.Text);
-		profileComboBox.Enabled = (num2 > 0);
+		profileComboBox.Enabled = (addedCount > 0);
 	}
 
 	public bool CanApply()
@@ -244,9 +244,9 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 	private void profileComboBox_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		notesTextBox.Text = PrinterNativeApi.GetProfileDescriptionFor(profile.GetPrinterName(), profileComboBox.Text);
-		if (committedHandlers != null)
+		if (changedHandlers != null)
 		{
-			committedHandlers(this, e);
+			changedHandlers(this, e);
 		}
 	}
 

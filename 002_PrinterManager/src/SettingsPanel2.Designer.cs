@@ -33,19 +33,19 @@ partial class SettingsPanel2
         this.btnBrowseOutputFolder = new System.Windows.Forms.Button();
         this.txtOutputFolderPath = new System.Windows.Forms.TextBox();
         this.lblOutputFolderPath = new System.Windows.Forms.Label();
-        this.chkExportImageFiles = new System.Windows.Forms.CheckBox();
+        this.chkShowSaveAsDialog = new System.Windows.Forms.CheckBox();
         this.grpAdvanced = new System.Windows.Forms.GroupBox();
         this.btnBrowseExecutableFile = new System.Windows.Forms.Button();
         this.txtExecutablePath = new System.Windows.Forms.TextBox();
         this.lblExecutablePath = new System.Windows.Forms.Label();
-        this.chkConvertMetafileToPDF = new System.Windows.Forms.CheckBox();
-        this.chkAppendPrinterName = new System.Windows.Forms.CheckBox();
-        this.chkOutputDataFiles = new System.Windows.Forms.CheckBox();
+        this.chkStartApplication = new System.Windows.Forms.CheckBox();
+        this.chkOpenInDefaultViewer = new System.Windows.Forms.CheckBox();
+        this.chkOpenOutputFolder = new System.Windows.Forms.CheckBox();
         this.grpPrinter = new System.Windows.Forms.GroupBox();
         this.lkbPrintingTips = new System.Windows.Forms.LinkLabel();
-        this.btnResetScheduler = new System.Windows.Forms.Button();
+        this.btnRegisterDriver = new System.Windows.Forms.Button();
         this.lblPrinterDescription = new System.Windows.Forms.Label();
-        this.chkConvertMetafileToPDFTif = new System.Windows.Forms.CheckBox();
+        this.chkMergeDocuments = new System.Windows.Forms.CheckBox();
         this.grpFileLocation.SuspendLayout();
         this.grpAdvanced.SuspendLayout();
         this.grpPrinter.SuspendLayout();
@@ -103,16 +103,16 @@ partial class SettingsPanel2
         this.lblOutputFolderPath.TabIndex = 0;
         this.lblOutputFolderPath.Text = StringDecoder.DecodeString(-709450875);
         // 
-        // chkExportImageFiles
+        // chkShowSaveAsDialog
         // 
-        this.chkExportImageFiles.AutoSize = true;
-        this.chkExportImageFiles.Location = new System.Drawing.Point(12, 130);
-        this.chkExportImageFiles.Name = StringDecoder.DecodeString(-709450769);
-        this.chkExportImageFiles.Size = new System.Drawing.Size(299, 17);
-        this.chkExportImageFiles.TabIndex = 1;
-        this.chkExportImageFiles.Text = StringDecoder.DecodeString(-709450811);
-        this.chkExportImageFiles.UseVisualStyleBackColor = true;
-        this.chkExportImageFiles.CheckedChanged += new System.EventHandler(this.chkExportImageFiles_CheckedChanged);
+        this.chkShowSaveAsDialog.AutoSize = true;
+        this.chkShowSaveAsDialog.Location = new System.Drawing.Point(12, 130);
+        this.chkShowSaveAsDialog.Name = StringDecoder.DecodeString(-709450769);
+        this.chkShowSaveAsDialog.Size = new System.Drawing.Size(299, 17);
+        this.chkShowSaveAsDialog.TabIndex = 1;
+        this.chkShowSaveAsDialog.Text = StringDecoder.DecodeString(-709450811);
+        this.chkShowSaveAsDialog.UseVisualStyleBackColor = true;
+        this.chkShowSaveAsDialog.CheckedChanged += new System.EventHandler(this.chkShowSaveAsDialog_CheckedChanged);
         // 
         // grpAdvanced
         // 
@@ -120,9 +120,9 @@ partial class SettingsPanel2
         this.grpAdvanced.Controls.Add(this.btnBrowseExecutableFile);
         this.grpAdvanced.Controls.Add(this.txtExecutablePath);
         this.grpAdvanced.Controls.Add(this.lblExecutablePath);
-        this.grpAdvanced.Controls.Add(this.chkConvertMetafileToPDF);
-        this.grpAdvanced.Controls.Add(this.chkAppendPrinterName);
-        this.grpAdvanced.Controls.Add(this.chkOutputDataFiles);
+        this.grpAdvanced.Controls.Add(this.chkStartApplication);
+        this.grpAdvanced.Controls.Add(this.chkOpenInDefaultViewer);
+        this.grpAdvanced.Controls.Add(this.chkOpenOutputFolder);
         this.grpAdvanced.Location = new System.Drawing.Point(3, 175);
         this.grpAdvanced.Name = StringDecoder.DecodeString(-709437324);
         this.grpAdvanced.Size = new System.Drawing.Size(524, 115);
@@ -149,7 +149,7 @@ partial class SettingsPanel2
         this.txtExecutablePath.Name = StringDecoder.DecodeString(-709451694);
         this.txtExecutablePath.Size = new System.Drawing.Size(306, 20);
         this.txtExecutablePath.TabIndex = 4;
-        this.txtExecutablePath.TextChanged += new System.EventHandler(this.txtExecutableFile_TextChanged);
+        this.txtExecutablePath.TextChanged += new System.EventHandler(this.txtExecutablePath_TextChanged);
         // 
         // lblExecutablePath
         // 
@@ -160,44 +160,44 @@ partial class SettingsPanel2
         this.lblExecutablePath.TabIndex = 3;
         this.lblExecutablePath.Text = StringDecoder.DecodeString(-709451590);
         // 
-        // chkConvertMetafileToPDF
+        // chkStartApplication
         // 
-        this.chkConvertMetafileToPDF.AutoSize = true;
-        this.chkConvertMetafileToPDF.Location = new System.Drawing.Point(9, 62);
-        this.chkConvertMetafileToPDF.Name = StringDecoder.DecodeString(-709451630);
-        this.chkConvertMetafileToPDF.Size = new System.Drawing.Size(252, 17);
-        this.chkConvertMetafileToPDF.TabIndex = 2;
-        this.chkConvertMetafileToPDF.Text = StringDecoder.DecodeString(-709451536);
-        this.chkConvertMetafileToPDF.UseVisualStyleBackColor = true;
-        this.chkConvertMetafileToPDF.CheckedChanged += new System.EventHandler(this.chkConvertMetafileToPDF_CheckedChanged);
+        this.chkStartApplication.AutoSize = true;
+        this.chkStartApplication.Location = new System.Drawing.Point(9, 62);
+        this.chkStartApplication.Name = StringDecoder.DecodeString(-709451630);
+        this.chkStartApplication.Size = new System.Drawing.Size(252, 17);
+        this.chkStartApplication.TabIndex = 2;
+        this.chkStartApplication.Text = StringDecoder.DecodeString(-709451536);
+        this.chkStartApplication.UseVisualStyleBackColor = true;
+        this.chkStartApplication.CheckedChanged += new System.EventHandler(this.chkStartApplication_CheckedChanged);
         // 
-        // chkAppendPrinterName
+        // chkOpenInDefaultViewer
         // 
-        this.chkAppendPrinterName.AutoSize = true;
-        this.chkAppendPrinterName.Location = new System.Drawing.Point(9, 40);
-        this.chkAppendPrinterName.Name = StringDecoder.DecodeString(-709451570);
-        this.chkAppendPrinterName.Size = new System.Drawing.Size(252, 17);
-        this.chkAppendPrinterName.TabIndex = 1;
-        this.chkAppendPrinterName.Text = StringDecoder.DecodeString(-709451475);
-        this.chkAppendPrinterName.UseVisualStyleBackColor = true;
-        this.chkAppendPrinterName.CheckedChanged += new System.EventHandler(this.chkAppendPrinterName_CheckedChanged);
+        this.chkOpenInDefaultViewer.AutoSize = true;
+        this.chkOpenInDefaultViewer.Location = new System.Drawing.Point(9, 40);
+        this.chkOpenInDefaultViewer.Name = StringDecoder.DecodeString(-709451570);
+        this.chkOpenInDefaultViewer.Size = new System.Drawing.Size(252, 17);
+        this.chkOpenInDefaultViewer.TabIndex = 1;
+        this.chkOpenInDefaultViewer.Text = StringDecoder.DecodeString(-709451475);
+        this.chkOpenInDefaultViewer.UseVisualStyleBackColor = true;
+        this.chkOpenInDefaultViewer.CheckedChanged += new System.EventHandler(this.chkOpenInDefaultViewer_CheckedChanged);
         // 
-        // chkOutputDataFiles
+        // chkOpenOutputFolder
         // 
-        this.chkOutputDataFiles.AutoSize = true;
-        this.chkOutputDataFiles.Location = new System.Drawing.Point(9, 18);
-        this.chkOutputDataFiles.Name = StringDecoder.DecodeString(-709451400);
-        this.chkOutputDataFiles.Size = new System.Drawing.Size(114, 17);
-        this.chkOutputDataFiles.TabIndex = 0;
-        this.chkOutputDataFiles.Text = StringDecoder.DecodeString(-709451438);
-        this.chkOutputDataFiles.UseVisualStyleBackColor = true;
-        this.chkOutputDataFiles.CheckedChanged += new System.EventHandler(this.chkOutputDataFiles_CheckedChanged);
+        this.chkOpenOutputFolder.AutoSize = true;
+        this.chkOpenOutputFolder.Location = new System.Drawing.Point(9, 18);
+        this.chkOpenOutputFolder.Name = StringDecoder.DecodeString(-709451400);
+        this.chkOpenOutputFolder.Size = new System.Drawing.Size(114, 17);
+        this.chkOpenOutputFolder.TabIndex = 0;
+        this.chkOpenOutputFolder.Text = StringDecoder.DecodeString(-709451438);
+        this.chkOpenOutputFolder.UseVisualStyleBackColor = true;
+        this.chkOpenOutputFolder.CheckedChanged += new System.EventHandler(this.chkOpenOutputFolder_CheckedChanged);
         // 
         // grpPrinter
         // 
         this.grpPrinter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
         this.grpPrinter.Controls.Add(this.lkbPrintingTips);
-        this.grpPrinter.Controls.Add(this.btnResetScheduler);
+        this.grpPrinter.Controls.Add(this.btnRegisterDriver);
         this.grpPrinter.Controls.Add(this.lblPrinterDescription);
         this.grpPrinter.Location = new System.Drawing.Point(3, 294);
         this.grpPrinter.Name = StringDecoder.DecodeString(-709437890);
@@ -219,16 +219,16 @@ partial class SettingsPanel2
         this.lkbPrintingTips.VisitedLinkColor = System.Drawing.Color.Blue;
         this.lkbPrintingTips.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lkbPrintingTips_LinkClicked);
         // 
-        // btnResetScheduler
+        // btnRegisterDriver
         // 
-        this.btnResetScheduler.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-        this.btnResetScheduler.Location = new System.Drawing.Point(332, 84);
-        this.btnResetScheduler.Name = StringDecoder.DecodeString(-709451268);
-        this.btnResetScheduler.Size = new System.Drawing.Size(173, 23);
-        this.btnResetScheduler.TabIndex = 1;
-        this.btnResetScheduler.Text = StringDecoder.DecodeString(-709451068);
-        this.btnResetScheduler.UseVisualStyleBackColor = true;
-        this.btnResetScheduler.Click += new System.EventHandler(this.btnResetScheduler_Click);
+        this.btnRegisterDriver.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+        this.btnRegisterDriver.Location = new System.Drawing.Point(332, 84);
+        this.btnRegisterDriver.Name = StringDecoder.DecodeString(-709451268);
+        this.btnRegisterDriver.Size = new System.Drawing.Size(173, 23);
+        this.btnRegisterDriver.TabIndex = 1;
+        this.btnRegisterDriver.Text = StringDecoder.DecodeString(-709451068);
+        this.btnRegisterDriver.UseVisualStyleBackColor = true;
+        this.btnRegisterDriver.Click += new System.EventHandler(this.btnRegisterDriver_Click);
         // 
         // lblPrinterDescription
         // 
@@ -239,25 +239,25 @@ partial class SettingsPanel2
         this.lblPrinterDescription.TabIndex = 0;
         this.lblPrinterDescription.Click += new System.EventHandler(this.lblPrinterDescription_Click);
         // 
-        // chkConvertMetafileToPDFTif
+        // chkMergeDocuments
         // 
-        this.chkConvertMetafileToPDFTif.AutoSize = true;
-        this.chkConvertMetafileToPDFTif.Location = new System.Drawing.Point(12, 150);
-        this.chkConvertMetafileToPDFTif.Name = StringDecoder.DecodeString(-709451323);
-        this.chkConvertMetafileToPDFTif.Size = new System.Drawing.Size(331, 17);
-        this.chkConvertMetafileToPDFTif.TabIndex = 4;
-        this.chkConvertMetafileToPDFTif.Text = StringDecoder.DecodeString(-709444034);
-        this.chkConvertMetafileToPDFTif.UseVisualStyleBackColor = true;
-        this.chkConvertMetafileToPDFTif.CheckedChanged += new System.EventHandler(this.chkConvertMetafileToPDFTif_CheckedChanged);
+        this.chkMergeDocuments.AutoSize = true;
+        this.chkMergeDocuments.Location = new System.Drawing.Point(12, 150);
+        this.chkMergeDocuments.Name = StringDecoder.DecodeString(-709451323);
+        this.chkMergeDocuments.Size = new System.Drawing.Size(331, 17);
+        this.chkMergeDocuments.TabIndex = 4;
+        this.chkMergeDocuments.Text = StringDecoder.DecodeString(-709444034);
+        this.chkMergeDocuments.UseVisualStyleBackColor = true;
+        this.chkMergeDocuments.CheckedChanged += new System.EventHandler(this.chkMergeDocuments_CheckedChanged);
         // 
         // SettingsPanel2
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        this.Controls.Add(this.chkConvertMetafileToPDFTif);
+        this.Controls.Add(this.chkMergeDocuments);
         this.Controls.Add(this.grpPrinter);
         this.Controls.Add(this.grpAdvanced);
-        this.Controls.Add(this.chkExportImageFiles);
+        this.Controls.Add(this.chkShowSaveAsDialog);
         this.Controls.Add(this.grpFileLocation);
         this.Name = StringDecoder.DecodeString(-709443995);
         this.Size = new System.Drawing.Size(530, 414);
@@ -279,17 +279,17 @@ partial class SettingsPanel2
     private System.Windows.Forms.Button btnBrowseOutputFolder;
     private System.Windows.Forms.TextBox txtOutputFolderPath;
     private System.Windows.Forms.Label lblOutputFolderPath;
-    private System.Windows.Forms.CheckBox chkAppendPrinterName;
+    private System.Windows.Forms.CheckBox chkOpenInDefaultViewer;
     private System.Windows.Forms.GroupBox grpAdvanced;
     private System.Windows.Forms.Button btnBrowseExecutableFile;
     private System.Windows.Forms.TextBox txtExecutablePath;
     private System.Windows.Forms.Label lblExecutablePath;
-    private System.Windows.Forms.CheckBox chkConvertMetafileToPDF;
-    private System.Windows.Forms.CheckBox chkOutputDataFiles;
-    private System.Windows.Forms.CheckBox chkExportImageFiles;
+    private System.Windows.Forms.CheckBox chkStartApplication;
+    private System.Windows.Forms.CheckBox chkOpenOutputFolder;
+    private System.Windows.Forms.CheckBox chkShowSaveAsDialog;
     private System.Windows.Forms.GroupBox grpPrinter;
     private System.Windows.Forms.Label lblPrinterDescription;
-    private System.Windows.Forms.Button btnResetScheduler;
+    private System.Windows.Forms.Button btnRegisterDriver;
     private System.Windows.Forms.LinkLabel lkbPrintingTips;
-    private System.Windows.Forms.CheckBox chkConvertMetafileToPDFTif;
+    private System.Windows.Forms.CheckBox chkMergeDocuments;
 }

@@ -1,18 +1,18 @@
 public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, IConfigurable
 {
     private string sOutputFolderPath = System.String.Empty;
-    private bool bOutputDataFiles;
-    private bool bExportImageFiles;
-    private bool bConvertMetafileToPDF;
-    private bool bAppendPrinterName;
-    private bool bConvertMetafileToPDFTif;
+    private bool bOpenOutputFolder;
+    private bool bShowSaveAsDialog;
+    private bool bStartApplication;
+    private bool bOpenInDefaultViewer;
+    private bool bMergeDocuments;
     private string sExecutablePath = System.String.Empty;
-    private string sPrintingTipsUrl = System.String.Empty;
+    private string sPrintingTipsProgram = System.String.Empty;
     
     private System.EventHandler changedHandlers;
     private System.EventHandler appliedHandlers;
     private System.EventHandler<ItemChangedArgs> itemChangedHandlers;
-    private System.EventHandler closedHandlers;
+    private System.EventHandler propertiesRequestedHandlers;
 
     #region Fields
 
@@ -52,7 +52,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     }
 
     /// <summary>
-    /// Adds a handler that is called when the reset printer scheduler button is clicked.
+    /// Adds a handler that is called when the register printer driver button is clicked.
     /// </summary>
     public void AddApplied(System.EventHandler handler)
     {
@@ -60,7 +60,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     }
 
     /// <summary>
-    /// Removes a handler that is called when the reset printer scheduler button is clicked.
+    /// Removes a handler that is called when the register printer driver button is clicked.
     /// </summary>
     public void RemoveApplied(System.EventHandler handler)
     {
@@ -72,19 +72,19 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         this.itemChangedHandlers = (System.EventHandler<ItemChangedArgs>)System.Delegate.Combine(this.itemChangedHandlers, handler);
     }
 
-    public void RemoveChanged(System.EventHandler<ItemChangedArgs> handler)
+    public void RemoveItemChanged(System.EventHandler<ItemChangedArgs> handler)
     {
         this.itemChangedHandlers = (System.EventHandler<ItemChangedArgs>)System.Delegate.Remove(this.itemChangedHandlers, handler);
     }
 
     public void AddPropertiesRequested(System.EventHandler handler)
     {
-        this.closedHandlers = (System.EventHandler)System.Delegate.Combine(this.closedHandlers, handler);
+        this.propertiesRequestedHandlers = (System.EventHandler)System.Delegate.Combine(this.propertiesRequestedHandlers, handler);
     }
 
-    public void RemoveClosed(System.EventHandler handler)
+    public void RemovePropertiesRequested(System.EventHandler handler)
     {
-        this.closedHandlers = (System.EventHandler)System.Delegate.Remove(this.closedHandlers, handler);
+        this.propertiesRequestedHandlers = (System.EventHandler)System.Delegate.Remove(this.propertiesRequestedHandlers, handler);
     }
 
     #endregion
@@ -97,12 +97,12 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     public void ResetToSaved()
     {
         this.txtOutputFolderPath.Text = this.sOutputFolderPath;
-        this.chkExportImageFiles.Checked = this.bExportImageFiles;
-        this.chkOutputDataFiles.Checked = this.bOutputDataFiles;
-        this.chkConvertMetafileToPDF.Checked = this.bConvertMetafileToPDF;
-        this.chkAppendPrinterName.Checked = this.bAppendPrinterName;
+        this.chkShowSaveAsDialog.Checked = this.bShowSaveAsDialog;
+        this.chkOpenOutputFolder.Checked = this.bOpenOutputFolder;
+        this.chkStartApplication.Checked = this.bStartApplication;
+        this.chkOpenInDefaultViewer.Checked = this.bOpenInDefaultViewer;
         this.txtExecutablePath.Text = this.sExecutablePath;
-        this.chkConvertMetafileToPDFTif.Checked = this.bConvertMetafileToPDFTif;
+        this.chkMergeDocuments.Checked = this.bMergeDocuments;
     }
 
     /// <summary>
@@ -112,36 +112,36 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     {
         if (!this.CanApply())
             return System.String.Empty;
-        System.String oConfigurationSetting = StringDecoder.DecodeString(-709450267);
+        System.String oChangeDescription = StringDecoder.DecodeString(-709450267);
         if (this.sOutputFolderPath != this.txtOutputFolderPath.Text)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709450300) + this.txtOutputFolderPath.Text + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709450300) + this.txtOutputFolderPath.Text + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkOutputDataFiles.Checked != this.bOutputDataFiles)
+        if (this.chkOpenOutputFolder.Checked != this.bOpenOutputFolder)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451205) + PrinterNativeApi.BoolToText(this.chkOutputDataFiles.Checked) + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451205) + PrinterNativeApi.BoolToText(this.chkOpenOutputFolder.Checked) + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkExportImageFiles.Checked != this.bExportImageFiles)
+        if (this.chkShowSaveAsDialog.Checked != this.bShowSaveAsDialog)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451236) + PrinterNativeApi.BoolToText(this.chkExportImageFiles.Checked) + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451236) + PrinterNativeApi.BoolToText(this.chkShowSaveAsDialog.Checked) + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkConvertMetafileToPDFTif.Checked != this.bConvertMetafileToPDFTif)
+        if (this.chkMergeDocuments.Checked != this.bMergeDocuments)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451147) + PrinterNativeApi.BoolToText(this.chkConvertMetafileToPDFTif.Checked) + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451147) + PrinterNativeApi.BoolToText(this.chkMergeDocuments.Checked) + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkAppendPrinterName.Checked != this.bAppendPrinterName)
+        if (this.chkOpenInDefaultViewer.Checked != this.bOpenInDefaultViewer)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451159) + PrinterNativeApi.BoolToText(this.chkAppendPrinterName.Checked) + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451159) + PrinterNativeApi.BoolToText(this.chkOpenInDefaultViewer.Checked) + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkConvertMetafileToPDF.Checked != this.bConvertMetafileToPDF)
+        if (this.chkStartApplication.Checked != this.bStartApplication)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451087) + PrinterNativeApi.BoolToText(this.chkConvertMetafileToPDF.Checked) + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451087) + PrinterNativeApi.BoolToText(this.chkStartApplication.Checked) + StringDecoder.DecodeString(-709432322);
         }
-        if (this.chkConvertMetafileToPDF.Checked && this.txtExecutablePath.Text != this.sExecutablePath)
+        if (this.chkStartApplication.Checked && this.txtExecutablePath.Text != this.sExecutablePath)
         {
-            oConfigurationSetting += StringDecoder.DecodeString(-709451135) + this.txtExecutablePath.Text + StringDecoder.DecodeString(-709432322);
+            oChangeDescription += StringDecoder.DecodeString(-709451135) + this.txtExecutablePath.Text + StringDecoder.DecodeString(-709432322);
         }
-        return oConfigurationSetting;
+        return oChangeDescription;
     }
 
     /// <summary>
@@ -151,81 +151,81 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     {
         return (
                 this.sOutputFolderPath != this.txtOutputFolderPath.Text ||
-                this.chkExportImageFiles.Checked != this.bExportImageFiles ||
-                this.chkAppendPrinterName.Checked != this.bAppendPrinterName ||
-                this.chkOutputDataFiles.Checked != this.bOutputDataFiles ||
-                this.chkConvertMetafileToPDF.Checked != this.bConvertMetafileToPDF ||
-                this.chkConvertMetafileToPDFTif.Checked != this.bConvertMetafileToPDFTif ||
-                (this.chkConvertMetafileToPDF.Checked && this.txtExecutablePath.Text != this.sExecutablePath)
+                this.chkShowSaveAsDialog.Checked != this.bShowSaveAsDialog ||
+                this.chkOpenInDefaultViewer.Checked != this.bOpenInDefaultViewer ||
+                this.chkOpenOutputFolder.Checked != this.bOpenOutputFolder ||
+                this.chkStartApplication.Checked != this.bStartApplication ||
+                this.chkMergeDocuments.Checked != this.bMergeDocuments ||
+                (this.chkStartApplication.Checked && this.txtExecutablePath.Text != this.sExecutablePath)
             );
     }
 
     /// <summary>
     /// Applies the printer itself to this control.
     /// </summary>
-    public void LoadProfile(PrinterNativeApi.PrinterProfile oPrinter, bool isFirstLoad)
+    public void LoadProfile(PrinterNativeApi.PrinterProfile oPrinter, bool storeAsOriginal)
     {
         this.oCurrentPrinter = oPrinter;
         this.lblPrinterDescription.Text = oPrinter.GetDriverDescription();
         if (oPrinter.IsDriverColor())
         {
-            this.btnResetScheduler.Enabled = true;
-            this.btnResetScheduler.Text = StringDecoder.DecodeString(-709451030);
+            this.btnRegisterDriver.Enabled = true;
+            this.btnRegisterDriver.Text = StringDecoder.DecodeString(-709451030);
         }
         else if (oPrinter.IsDriverDuplex())
         {
-            this.btnResetScheduler.Enabled = true;
-            this.btnResetScheduler.Text = StringDecoder.DecodeString(-709451068);
+            this.btnRegisterDriver.Enabled = true;
+            this.btnRegisterDriver.Text = StringDecoder.DecodeString(-709451068);
         }
         else
         {
-            this.btnResetScheduler.Enabled = false;
-            this.btnResetScheduler.Text = StringDecoder.DecodeString(-709451030);
+            this.btnRegisterDriver.Enabled = false;
+            this.btnRegisterDriver.Text = StringDecoder.DecodeString(-709451030);
         }
         this.txtOutputFolderPath.Text = PrinterNativeApi.GetOutputDirectoryText(this.oCurrentPrinter.GetDevModeHandle());
-        if (isFirstLoad)
+        if (storeAsOriginal)
         {
             this.sOutputFolderPath = this.txtOutputFolderPath.Text;
         }
-        this.chkConvertMetafileToPDFTif.Visible = PrinterNativeApi.MergeUtilityExists(this.oCurrentPrinter.GetDevModeHandle());
-        this.chkConvertMetafileToPDFTif.Checked = (PrinterNativeApi.IsMergeWindowEnabled(this.oCurrentPrinter.GetDevModeHandle()) && PrinterNativeApi.MergeUtilityExists(this.oCurrentPrinter.GetDevModeHandle()) && PrinterNativeApi.GetExistingFileAction(this.oCurrentPrinter.GetDevModeHandle()) == 0);
-        if (isFirstLoad)
+        this.chkMergeDocuments.Visible = PrinterNativeApi.MergeUtilityExists(this.oCurrentPrinter.GetDevModeHandle());
+        this.chkMergeDocuments.Checked = (PrinterNativeApi.IsMergeWindowEnabled(this.oCurrentPrinter.GetDevModeHandle()) && PrinterNativeApi.MergeUtilityExists(this.oCurrentPrinter.GetDevModeHandle()) && PrinterNativeApi.GetExistingFileAction(this.oCurrentPrinter.GetDevModeHandle()) == 0);
+        if (storeAsOriginal)
         {
-            this.bConvertMetafileToPDFTif = this.chkConvertMetafileToPDFTif.Checked;
+            this.bMergeDocuments = this.chkMergeDocuments.Checked;
         }
-        this.chkExportImageFiles.Checked = (PrinterNativeApi.IsSaveAsOptionEnabled(this.oCurrentPrinter.GetDevModeHandle()) && !this.chkConvertMetafileToPDFTif.Checked);
-        if (isFirstLoad)
+        this.chkShowSaveAsDialog.Checked = (PrinterNativeApi.IsSaveAsOptionEnabled(this.oCurrentPrinter.GetDevModeHandle()) && !this.chkMergeDocuments.Checked);
+        if (storeAsOriginal)
         {
-            this.bExportImageFiles = this.chkExportImageFiles.Checked;
+            this.bShowSaveAsDialog = this.chkShowSaveAsDialog.Checked;
         }
-        this.chkOutputDataFiles.Checked = PrinterNativeApi.IsOpenOutputFolder(this.oCurrentPrinter.GetDevModeHandle());
-        if (isFirstLoad)
+        this.chkOpenOutputFolder.Checked = PrinterNativeApi.IsOpenOutputFolder(this.oCurrentPrinter.GetDevModeHandle());
+        if (storeAsOriginal)
         {
-            this.bOutputDataFiles = this.chkOutputDataFiles.Checked;
+            this.bOpenOutputFolder = this.chkOpenOutputFolder.Checked;
         }
-        this.chkAppendPrinterName.Checked = PrinterNativeApi.IsOpenDefViewer(this.oCurrentPrinter.GetDevModeHandle());
-        if (isFirstLoad)
+        this.chkOpenInDefaultViewer.Checked = PrinterNativeApi.IsOpenDefViewer(this.oCurrentPrinter.GetDevModeHandle());
+        if (storeAsOriginal)
         {
-            this.bAppendPrinterName = this.chkAppendPrinterName.Checked;
+            this.bOpenInDefaultViewer = this.chkOpenInDefaultViewer.Checked;
         }
-        this.chkConvertMetafileToPDF.Checked = PrinterNativeApi.IsStartApplicationEnabled(this.oCurrentPrinter.GetDevModeHandle()) && !PrinterNativeApi.IsStartBeforePrint(this.oCurrentPrinter.GetDevModeHandle());
-        if (isFirstLoad)
+        this.chkStartApplication.Checked = PrinterNativeApi.IsStartApplicationEnabled(this.oCurrentPrinter.GetDevModeHandle()) && !PrinterNativeApi.IsStartBeforePrint(this.oCurrentPrinter.GetDevModeHandle());
+        if (storeAsOriginal)
         {
-            this.bConvertMetafileToPDF = this.chkConvertMetafileToPDF.Checked;
+            this.bStartApplication = this.chkStartApplication.Checked;
         }
         this.txtExecutablePath.Text = PrinterNativeApi.GetApplicationPathText(this.oCurrentPrinter.GetDevModeHandle());
-        if (isFirstLoad)
+        if (storeAsOriginal)
         {
             this.sExecutablePath = this.txtExecutablePath.Text;
         }
-        this.lblExecutablePath.Visible = this.chkConvertMetafileToPDF.Checked;
-        this.txtExecutablePath.Visible = this.chkConvertMetafileToPDF.Checked;
-        this.btnBrowseExecutableFile.Visible = this.chkConvertMetafileToPDF.Checked;
+        this.lblExecutablePath.Visible = this.chkStartApplication.Checked;
+        this.txtExecutablePath.Visible = this.chkStartApplication.Checked;
+        this.btnBrowseExecutableFile.Visible = this.chkStartApplication.Checked;
 
         if (oPrinter.IsDriverCollated())
         {
-            this.sPrintingTipsUrl = PrinterNativeApi.GetScriptProgramName(this.oCurrentPrinter.GetDriverFlags());
-            this.lkbPrintingTips.Visible = this.sPrintingTipsUrl != string.Empty;
+            this.sPrintingTipsProgram = PrinterNativeApi.GetScriptProgramName(this.oCurrentPrinter.GetDriverFlags());
+            this.lkbPrintingTips.Visible = this.sPrintingTipsProgram != string.Empty;
         }
         else
         {
@@ -239,7 +239,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
     public void ApplyChanges()
     {
         PrinterNativeApi.SetOutputDirectory(this.txtOutputFolderPath.Text, this.oCurrentPrinter.GetDevModeHandle());
-        if (this.chkExportImageFiles.Checked)
+        if (this.chkShowSaveAsDialog.Checked)
         {
             PrinterNativeApi.EnableSaveAsOption(this.oCurrentPrinter.GetDevModeHandle());
         }
@@ -249,7 +249,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         }
         if (PrinterNativeApi.MergeUtilityExists(this.oCurrentPrinter.GetDevModeHandle()))
         {
-            if (this.chkConvertMetafileToPDFTif.Checked)
+            if (this.chkMergeDocuments.Checked)
             {
                 PrinterNativeApi.DisableSaveAsOption(this.oCurrentPrinter.GetDevModeHandle());
                 PrinterNativeApi.SetFileGenerationMethod(6, this.oCurrentPrinter.GetDevModeHandle());
@@ -257,14 +257,14 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
                 PrinterNativeApi.EnableMultipageImage(this.oCurrentPrinter.GetDevModeHandle());
                 PrinterNativeApi.EnableMergeWindow(this.oCurrentPrinter.GetDevModeHandle());
             }
-            else if (this.bConvertMetafileToPDFTif)
+            else if (this.bMergeDocuments)
             {
                 PrinterNativeApi.SetExistingFileAction(this.oCurrentPrinter.GetDevModeHandle(), 2);
             }
         }
-        PrinterNativeApi.SetOpenOutputFolder(this.oCurrentPrinter.GetDevModeHandle(), this.chkOutputDataFiles.Checked);
-        PrinterNativeApi.SetOpenDefViewer(this.oCurrentPrinter.GetDevModeHandle(), this.chkAppendPrinterName.Checked);
-        if (this.chkConvertMetafileToPDF.Checked)
+        PrinterNativeApi.SetOpenOutputFolder(this.oCurrentPrinter.GetDevModeHandle(), this.chkOpenOutputFolder.Checked);
+        PrinterNativeApi.SetOpenDefViewer(this.oCurrentPrinter.GetDevModeHandle(), this.chkOpenInDefaultViewer.Checked);
+        if (this.chkStartApplication.Checked)
         {
             PrinterNativeApi.EnableStartApplication(this.oCurrentPrinter.GetDevModeHandle());
             PrinterNativeApi.DisableStartBeforePrint(this.oCurrentPrinter.GetDevModeHandle());
@@ -295,22 +295,22 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
 
     public bool CanApply()
     {
-        System.String oText = this.txtOutputFolderPath.Text;
-        if (!PrinterNativeApi.ValidateOutputDirectory(StringDecoder.DecodeString(-709450964), ref oText))
+        System.String oOutputFolderPath = this.txtOutputFolderPath.Text;
+        if (!PrinterNativeApi.ValidateOutputDirectory(StringDecoder.DecodeString(-709450964), ref oOutputFolderPath))
         {
             this.txtOutputFolderPath.Focus();
             return false;
         }
-        this.txtOutputFolderPath.Text = oText;
-        if (this.chkConvertMetafileToPDF.Checked)
+        this.txtOutputFolderPath.Text = oOutputFolderPath;
+        if (this.chkStartApplication.Checked)
         {
-            System.String oText2 = this.txtExecutablePath.Text;
-            if (!PrinterNativeApi.ValidateInputFilePath(ref oText2))
+            System.String oApplicationPath = this.txtExecutablePath.Text;
+            if (!PrinterNativeApi.ValidateInputFilePath(ref oApplicationPath))
             {
                 this.txtExecutablePath.Focus();
                 return false;
             }
-            this.txtExecutablePath.Text = oText2;
+            this.txtExecutablePath.Text = oApplicationPath;
         }
         return true;
     }
@@ -326,36 +326,36 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
 
-    private void chkExportImageFiles_CheckedChanged(object sender, System.EventArgs e)
+    private void chkShowSaveAsDialog_CheckedChanged(object sender, System.EventArgs e)
     {
         
-        if (this.chkExportImageFiles.Checked)
+        if (this.chkShowSaveAsDialog.Checked)
         {
-            this.chkConvertMetafileToPDFTif.Checked = false;
+            this.chkMergeDocuments.Checked = false;
         }
 
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
 
-    private void chkAppendPrinterName_CheckedChanged(object sender, System.EventArgs e)
+    private void chkOpenInDefaultViewer_CheckedChanged(object sender, System.EventArgs e)
     {
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
 
-    private void chkOutputDataFiles_CheckedChanged(object sender, System.EventArgs e)
+    private void chkOpenOutputFolder_CheckedChanged(object sender, System.EventArgs e)
     {
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
 
-    private void chkConvertMetafileToPDF_CheckedChanged(object sender, System.EventArgs e)
+    private void chkStartApplication_CheckedChanged(object sender, System.EventArgs e)
     {
-        this.lblExecutablePath.Visible = this.chkConvertMetafileToPDF.Checked;
-        this.txtExecutablePath.Visible = this.chkConvertMetafileToPDF.Checked;
-        this.btnBrowseExecutableFile.Visible = this.chkConvertMetafileToPDF.Checked;
+        this.lblExecutablePath.Visible = this.chkStartApplication.Checked;
+        this.txtExecutablePath.Visible = this.chkStartApplication.Checked;
+        this.btnBrowseExecutableFile.Visible = this.chkStartApplication.Checked;
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
 
-    private void txtExecutableFile_TextChanged(object sender, System.EventArgs e)
+    private void txtExecutablePath_TextChanged(object sender, System.EventArgs e)
     {
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);
     }
@@ -364,7 +364,7 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
 
     #region Control Events
 
-    private void btnResetScheduler_Click(object sender, System.EventArgs e)
+    private void btnRegisterDriver_Click(object sender, System.EventArgs e)
     {
         PrinterNativeApi.RegisterPrinterDriver(this.Handle, StringDecoder.DecodeString(-709432023), this.oCurrentPrinter.GetPrinterName());
         if (this.appliedHandlers != null) this.appliedHandlers.Invoke(this, e);
@@ -394,19 +394,19 @@ public sealed partial class SettingsPanel2 : System.Windows.Forms.UserControl, I
 
     private void lkbPrintingTips_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-        if (this.sPrintingTipsUrl != string.Empty)
-            System.Diagnostics.Process.Start(this.sPrintingTipsUrl);
+        if (this.sPrintingTipsProgram != string.Empty)
+            System.Diagnostics.Process.Start(this.sPrintingTipsProgram);
     }
 
     private void lblPrinterDescription_Click(object sender, System.EventArgs e)
     {
     }
 
-    private void chkConvertMetafileToPDFTif_CheckedChanged(object sender, System.EventArgs e)
+    private void chkMergeDocuments_CheckedChanged(object sender, System.EventArgs e)
     {
-        if (this.chkConvertMetafileToPDFTif.Checked)
+        if (this.chkMergeDocuments.Checked)
         {
-            this.chkExportImageFiles.Checked = false;
+            this.chkShowSaveAsDialog.Checked = false;
         }
         
         if (this.changedHandlers != null) this.changedHandlers.Invoke(this, e);

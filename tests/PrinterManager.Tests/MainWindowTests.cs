@@ -76,7 +76,7 @@ public class MainWindowTests
     {
         string data = Support.FreshDriverData();
         SettingsForm form = Support.OpenSettingsForm();
-        CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOutputDataFiles");
+        CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder");
         openFolder.Checked = false;
         Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
 
@@ -96,7 +96,7 @@ public class MainWindowTests
         using (SettingsForm form = Support.OpenSettingsForm())
         {
             ComboBox printers = Support.Get<ComboBox>(form, "printerComboBox");
-            CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOutputDataFiles");
+            CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder");
             openFolder.Checked = false;
             var texts = Support.Modal(() => printers.SelectedItem = "BlackIce TIFF", Support.Reply(DialogResult.Cancel));
             Assert.Single(texts);
@@ -128,7 +128,7 @@ public class MainWindowTests
         using (SettingsForm form = Support.OpenSettingsForm())
         {
             Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage();
-            Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOutputDataFiles").Checked = false;
+            Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder").Checked = false;
             var texts = Support.Modal(() => Support.Click(form, "applyButton"), Support.Reply(DialogResult.OK));
             Assert.Equal(new[] { "The page could not apply." }, texts);
             Assert.Equal("1", Support.Setting(data, "BlackIce PDF", "OpenOutputFolder"));

@@ -26,7 +26,7 @@ public class PageTests
         {
             SettingsPanel2 page = Support.Page<SettingsPanel2>(form);
             Support.Get<TextBox>(page, "txtOutputFolderPath").Text = @"\\tmp\pm-out\tiff\";
-            Support.Get<CheckBox>(page, "chkConvertMetafileToPDF").Checked = false;
+            Support.Get<CheckBox>(page, "chkStartApplication").Checked = false;
             Apply(form);
             Assert.Equal(@"\\tmp\pm-out\tiff\", Support.Setting(data, "BlackIce PDF", "OutputDirectory"));
             Assert.Equal("0", Support.Setting(data, "BlackIce PDF", "StartApplication"));
@@ -54,7 +54,7 @@ public class PageTests
         using (SettingsForm form = Support.OpenSettingsForm())
         {
             PrinterNativeApi.PrinterProfile before = form.CurrentProfile;
-            Support.Click(Support.Page<SettingsPanel2>(form), "btnResetScheduler");
+            Support.Click(Support.Page<SettingsPanel2>(form), "btnRegisterDriver");
             Assert.Contains("BlackIce PDF", File.ReadAllText(Path.Combine(data, "register.log")));
             Assert.NotSame(before, form.CurrentProfile);
         }
