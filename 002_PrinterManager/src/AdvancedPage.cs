@@ -31,10 +31,10 @@ public sealed class AdvancedPage : UserControl, IConfigurable
 
     private void UpdateControlStates()
     {
-        bool flag = this.debugLoggingCheckBox.Checked;
-        this.logDirLabel.Enabled = flag;
-        this.logDirTextBox.Enabled = flag;
-        this.logDirBrowseButton.Enabled = flag;
+        bool enabled = this.debugLoggingCheckBox.Checked;
+        this.logDirLabel.Enabled = enabled;
+        this.logDirTextBox.Enabled = enabled;
+        this.logDirBrowseButton.Enabled = enabled;
     }
 
     public void AddChanged(EventHandler handler)

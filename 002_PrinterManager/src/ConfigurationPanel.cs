@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 
 public sealed class ConfigurationPanel : UserControl, IConfigurable
@@ -519,7 +520,7 @@ public sealed class ConfigurationPanel : UserControl, IConfigurable
                 {
                     PrinterNativeApi.SetSMTPServerName(this.profile.GetDevModeHandle(), this.smtpOptions.ServerName);
                 }
-                if (this.smtpOptions.Port > 0 && this.smtpOptions.Port <= 65535)
+                if (this.smtpOptions.Port > 0 && this.smtpOptions.Port <= IPEndPoint.MaxPort)
                 {
                     PrinterNativeApi.SetSMTPServerPort(this.profile.GetDevModeHandle(), this.smtpOptions.Port.ToString());
                 }

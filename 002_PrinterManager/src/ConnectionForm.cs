@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
+using System.Net;
 using System.Text.RegularExpressions;
 
 /// <summary>
@@ -75,7 +76,7 @@ public sealed partial class ConnectionForm : Form
             portNumber = -1;
         }
 
-        if (portNumber < 1 || portNumber > 65535)
+        if (portNumber < 1 || portNumber > IPEndPoint.MaxPort)
         {
             MessageBox.Show(
                   Resources.ProxyPrintingForm_BadListenPortNumber,
@@ -167,7 +168,7 @@ public sealed partial class ConnectionForm : Form
             port = 25;
         }
 
-        if (port > 65535)
+        if (port > IPEndPoint.MaxPort)
         {
             port = 25;
         }

@@ -51,26 +51,26 @@ public sealed class NetworkPage : UserControl, IConfigurable
 
     private void UpdateControlStates()
     {
-        bool flag = PrinterNativeApi.OcrDllPathExists(this.profile.GetDevModeHandle());
-        this.ocrCheckBox.Enabled = flag;
-        if (flag)
+        bool enabled = PrinterNativeApi.OcrDllPathExists(this.profile.GetDevModeHandle());
+        this.ocrCheckBox.Enabled = enabled;
+        if (enabled)
         {
-            flag = this.ocrCheckBox.Checked;
+            enabled = this.ocrCheckBox.Checked;
         }
-        this.optionsGroupBox.Enabled = flag;
-        this.filesGroupBox.Enabled = flag;
-        this.areaGroupBox.Enabled = flag;
-        flag = this.selectAreaCheckBox.Checked;
-        this.areaUnitLabel.Enabled = flag;
-        this.areaUnitComboBox.Enabled = flag;
-        this.areaTopLabel.Enabled = flag;
-        this.areaTopNumericUpDown.Enabled = flag;
-        this.areaLeftLabel.Enabled = flag;
-        this.areaLeftNumericUpDown.Enabled = flag;
-        this.areaWidthLabel.Enabled = flag;
-        this.areaWidthNumericUpDown.Enabled = flag;
-        this.areaHeightLabel.Enabled = flag;
-        this.areaHeightNumericUpDown.Enabled = flag;
+        this.optionsGroupBox.Enabled = enabled;
+        this.filesGroupBox.Enabled = enabled;
+        this.areaGroupBox.Enabled = enabled;
+        enabled = this.selectAreaCheckBox.Checked;
+        this.areaUnitLabel.Enabled = enabled;
+        this.areaUnitComboBox.Enabled = enabled;
+        this.areaTopLabel.Enabled = enabled;
+        this.areaTopNumericUpDown.Enabled = enabled;
+        this.areaLeftLabel.Enabled = enabled;
+        this.areaLeftNumericUpDown.Enabled = enabled;
+        this.areaWidthLabel.Enabled = enabled;
+        this.areaWidthNumericUpDown.Enabled = enabled;
+        this.areaHeightLabel.Enabled = enabled;
+        this.areaHeightNumericUpDown.Enabled = enabled;
     }
 
     public void AddChanged(EventHandler handler)
@@ -189,22 +189,22 @@ public sealed class NetworkPage : UserControl, IConfigurable
         }
         if (this.ocrCheckBox.Checked)
         {
-            string text = this.outputDirTextBox.Text;
-            if (!PrinterNativeApi.ValidateOutputDirectory("OCR output folder", ref text))
+            string outputDir = this.outputDirTextBox.Text;
+            if (!PrinterNativeApi.ValidateOutputDirectory("OCR output folder", ref outputDir))
             {
                 this.outputDirTextBox.Focus();
                 return false;
             }
-            this.outputDirTextBox.Text = text;
+            this.outputDirTextBox.Text = outputDir;
             if (this.textEditorTextBox.Text != string.Empty)
             {
-                string text2 = this.textEditorTextBox.Text;
-                if (!PrinterNativeApi.ValidateInputFilePath(ref text2))
+                string textEditor = this.textEditorTextBox.Text;
+                if (!PrinterNativeApi.ValidateInputFilePath(ref textEditor))
                 {
                     this.textEditorTextBox.Focus();
                     return false;
                 }
-                this.textEditorTextBox.Text = text2;
+                this.textEditorTextBox.Text = textEditor;
             }
         }
         return true;

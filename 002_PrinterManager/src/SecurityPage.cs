@@ -45,15 +45,15 @@ public sealed class SecurityPage : UserControl, IConfigurable
 
     private void UpdateControlStates()
     {
-        bool flag = PrinterNativeApi.SharePointProgramFileExists(this.profile.GetDevModeHandle());
-        this.uploadCheckBox.Enabled = flag;
-        if (flag)
+        bool enabled = PrinterNativeApi.SharePointProgramFileExists(this.profile.GetDevModeHandle());
+        this.uploadCheckBox.Enabled = enabled;
+        if (enabled)
         {
-            flag = this.uploadCheckBox.Checked;
+            enabled = this.uploadCheckBox.Checked;
         }
-        this.serverGroupBox.Enabled = flag;
-        this.optionsGroupBox.Enabled = flag;
-        this.loggingGroupBox.Enabled = flag;
+        this.serverGroupBox.Enabled = enabled;
+        this.optionsGroupBox.Enabled = enabled;
+        this.loggingGroupBox.Enabled = enabled;
     }
 
     public void AddChanged(EventHandler handler)

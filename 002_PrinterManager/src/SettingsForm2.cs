@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -253,7 +254,7 @@ public sealed class SettingsForm2 : Form
 		int portNumber = -1;
 		try { portNumber = int.Parse(txtPort.Text); }
 		catch { portNumber = -1; }
-		if (portNumber < 1 || portNumber > 65535)
+		if (portNumber < 1 || portNumber > IPEndPoint.MaxPort)
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-709439466), StringDecoder.DecodeString(-709432023),
 				MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -285,7 +286,7 @@ public sealed class SettingsForm2 : Form
 			portNumber = -1;
 			try { portNumber = int.Parse(txtProxyPort.Text); }
 			catch { portNumber = -1; }
-			if (portNumber < 1 || portNumber > 65535)
+			if (portNumber < 1 || portNumber > IPEndPoint.MaxPort)
 			{
 				MessageBox.Show(StringDecoder.DecodeString(-709439466), StringDecoder.DecodeString(-709432023),
 					MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

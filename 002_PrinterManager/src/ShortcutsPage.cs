@@ -139,7 +139,7 @@ public sealed class ShortcutsPage : UserControl, IConfigurable
 
     private void deleteButton_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show("Delete the agent printer \"" + (string)this.agentPrintersListBox.SelectedItem + "\"?", "Printer Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show("Delete the agent printer \"" + this.agentPrintersListBox.SelectedItem + "\"?", "Printer Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             int result = PrinterNativeApi.dDeleteAgentPrinterW((string)this.agentPrintersListBox.SelectedItem);
             this.ShowResult(result, "The agent printer could not be deleted");
