@@ -23,7 +23,7 @@
  *                                       Description and the settings to apply
  *   printers/PRINTER/last-profile.txt   the last selected profile's name
  *   printers/PRINTER/saveas-defaults.txt  Save As defaults (DeleteSaveAsDefOptions)
- *   printers/PRINTER/AltiDEVMODE.ini and AltiDEVMODE_CACHE/AltiDEVMODE.ini
+ *   printers/PRINTER/BlackIceDEVMODE.ini and BlackIceDEVMODE_CACHE/BlackIceDEVMODE.ini
  *                                       the driver's INI file and its cache
  *
  * In settings.txt a value is the text after the first '='; '%', CR and LF in
@@ -890,7 +890,7 @@ EXPORT BOOL32 GetPrinterDriverINIFileName(void *h, wchar16 *buf, int32_t *len)
 {
     struct block *b = as_block(h);
     char path[PATH_MAX];
-    if (!b || !printer_path(path, b->printer, "AltiDEVMODE.ini"))
+    if (!b || !printer_path(path, b->printer, "BlackIceDEVMODE.ini"))
         return give_text(NULL, buf, len);
     return give_text(path, buf, len);
 }

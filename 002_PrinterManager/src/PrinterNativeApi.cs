@@ -1570,12 +1570,12 @@ public sealed class PrinterNativeApi
         {
             return string.Empty;
         }
-        if(sFileName.Contains(@"\AltiDEVMODE.ini"))
+        if(sFileName.Contains(@"\BlackIceDEVMODE.ini"))
         {
-            return sFileName.Replace(@"\AltiDEVMODE.ini", @"\AltiDEVMODE_CACHE.ini");
+            return sFileName.Replace(@"\BlackIceDEVMODE.ini", @"\BlackIceDEVMODE_CACHE.ini");
         }
 
-        return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(sFileName), @"AltiDEVMODE_CACHE", System.IO.Path.GetFileName(sFileName));
+        return System.IO.Path.Combine(System.IO.Path.GetDirectoryName(sFileName), @"BlackIceDEVMODE_CACHE", System.IO.Path.GetFileName(sFileName));
     }
 
     public static Int32 GetPrinterDriverIniIntValue(IntPtr hDEVMODE)

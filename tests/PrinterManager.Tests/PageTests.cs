@@ -338,7 +338,7 @@ public class PageTests
             Apply(form);
             Assert.Equal("5901234123457", Support.Setting(data, "BlackIce PDF", "BarcodeValue"));
             Assert.Equal("0", Support.Setting(data, "BlackIce PDF", "BarcodeValueSource"));
-            Assert.Contains("BARCODEVALUESOURCE=0", File.ReadAllText(Path.Combine(data, "printers", "BlackIce PDF", "AltiDEVMODE.ini")));
+            Assert.Contains("BARCODEVALUESOURCE=0", File.ReadAllText(Path.Combine(data, "printers", "BlackIce PDF", "BlackIceDEVMODE.ini")));
         }
     }
 
