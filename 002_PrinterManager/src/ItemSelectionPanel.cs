@@ -241,6 +241,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
         if (captureState)
         {
             initial_enabled = enable_checkbox.Checked;
+            initial_selection = string.Empty;
         }
         connections_list.Items.Clear();
         int count = PrinterNativeApi.GetFTPConnectionCount(profile.GetDevModeHandle());
@@ -255,7 +256,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
             connections_list.SelectedItem = PrinterNativeApi.GetFtpConnectionNameText(profile.GetDevModeHandle(), selected);
             if (captureState)
             {
-                initial_selection = (string)connections_list.SelectedItem;
+                initial_selection = (string)connections_list.SelectedItem ?? string.Empty;
             }
         }
         UpdateControls();
@@ -324,6 +325,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
                 changed.Invoke(this, e);
             }
         }
+        dialog.Dispose();
     }
 
     private void edit_on_click(object sender, System.EventArgs e)
@@ -341,6 +343,7 @@ public sealed class ItemSelectionPanel : UserControl, IConfigurable
                     changed.Invoke(this, e);
                 }
             }
+            dialog.Dispose();
         }
     }
 

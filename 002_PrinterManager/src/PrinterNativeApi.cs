@@ -1790,7 +1790,7 @@ public sealed class PrinterNativeApi
                 System.Windows.Forms.MessageBox.Show("Please enter a valid path to file.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
-            string sTemp = (sPath.Replace("%", @"\").Replace("$", @"\"));
+            string sTemp = (sPath.Replace("$", @"\"));
             sTemp = System.Environment.ExpandEnvironmentVariables(sTemp);
             if (sTemp.Contains("%") || sTemp.Contains("$") || sTemp.Contains("<") || sTemp.Contains(">") || sTemp.Contains("|") || sTemp.Contains("?") || sTemp.Contains(":"))
             {
@@ -1836,7 +1836,7 @@ public sealed class PrinterNativeApi
                 System.Windows.Forms.MessageBox.Show("Please enter a valid path to file.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
-            string sTemp = (sPath.Replace("%", @"\").Replace("$", @"\"));
+            string sTemp = (sPath.Replace("$", @"\"));
             sTemp = System.Environment.ExpandEnvironmentVariables(sTemp);
             if (sTemp.Contains("%") || sTemp.Contains("$") || sTemp.Contains("<") || sTemp.Contains(">") || sTemp.Contains("|") || sTemp.Contains("?") || sTemp.Contains(":"))
             {
@@ -1882,7 +1882,7 @@ public sealed class PrinterNativeApi
                 System.Windows.Forms.MessageBox.Show("Please enter a valid path to file.", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return false;
             }
-            string sTemp = (sPath.Replace("%", @"\").Replace("$", @"\"));
+            string sTemp = (sPath.Replace("$", @"\"));
             sTemp = System.Environment.ExpandEnvironmentVariables(sTemp);
             if (sTemp.Contains("%") || sTemp.Contains("$") || sTemp.Contains("<") || sTemp.Contains(">") || sTemp.Contains("|") || sTemp.Contains("?") || sTemp.Contains(":"))
             {
@@ -1934,7 +1934,7 @@ public sealed class PrinterNativeApi
                 return false;
             }
 
-            string sTemp = (sPath.Replace("%", @"\").Replace("$", @"\"));
+            string sTemp = (sPath.Replace("$", @"\"));
             sTemp = System.Environment.ExpandEnvironmentVariables(sTemp);
             if (!sTemp.EndsWith(@"\"))
             {

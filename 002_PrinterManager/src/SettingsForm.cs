@@ -115,8 +115,9 @@ public sealed class SettingsForm : Form
                 {
                     ((IConfigurable)page).LoadProfile(profile, storeAsOriginal);
                 }
-                catch
+                catch (Exception exception)
                 {
+                    MessageBox.Show(exception.Message, StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
     }
 
@@ -132,6 +133,7 @@ public sealed class SettingsForm : Form
                 }
                 catch
                 {
+                    result = true;
                 }
         return result;
     }
@@ -146,8 +148,10 @@ public sealed class SettingsForm : Form
                     if (!((IConfigurable)page).CanApply())
                         result = false;
                 }
-                catch
+                catch (Exception exception)
                 {
+                    MessageBox.Show(exception.Message, StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    result = false;
                 }
         return result;
     }
@@ -208,8 +212,8 @@ public sealed class SettingsForm : Form
 
         if (confirm)
         {
-            ChangesDialog dialog = new ChangesDialog(CurrentProfile.GetPrinterName(), GetChangeDescription());
-            result = dialog.ShowDialog();
+            using (ChangesDialog dialog = new ChangesDialog(CurrentProfile.GetPrinterName(), GetChangeDescription()))
+                result = dialog.ShowDialog();
         }
 
         switch (result)

@@ -177,7 +177,7 @@ public sealed class SettingsPanel : UserControl, IConfigurable
 		string text = "Default printer is now: \n";
 		if (savedIndex != profileComboBox.SelectedIndex)
 		{
-			text = text + "\"" + profileComboBox.Text;
+			text = text + "\"" + profileComboBox.Text + "\"\n";
 		}
 		return text;
 	}

@@ -79,10 +79,12 @@ public class MainWindowTests
         CheckBox openFolder = Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder");
         openFolder.Checked = false;
         Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
+        Form dialog = null;
 
-        var texts = Support.Modal(() => Support.Click(form, "closeButton"), Support.Reply(answer));
+        var texts = Support.Modal(() => Support.Click(form, "closeButton"), shown => { dialog = shown; Support.Reply(answer)(shown); });
 
         Assert.Equal(new[] { "Printer Manager" }, texts);
+        Assert.True(dialog.IsDisposed);
         Assert.Equal(answer == DialogResult.Yes ? "0" : "1", Support.Setting(data, "BlackIce PDF", "OpenOutputFolder"));
         Assert.Equal(answer == DialogResult.Cancel, form.Visible);
         Assert.Equal(answer != DialogResult.No, !openFolder.Checked);
@@ -106,33 +108,63 @@ public class MainWindowTests
         }
     }
 
-    /// <summary>A page whose ApplyChanges fails.</summary>
+    /// <summary>A page whose one named member fails.</summary>
     private sealed class FailingPage : UserControl, IConfigurable
     {
+        private readonly string failing;
+        public FailingPage(string failing) { this.failing = failing; }
+        private void Fail(string member) { if (member == failing) throw new InvalidOperationException("The page failed in " + member + "."); }
         public void AddChanged(EventHandler handler) { }
         public void AddApplied(EventHandler handler) { }
         public void AddItemChanged(EventHandler<ItemChangedArgs> handler) { }
         public void AddPropertiesRequested(EventHandler handler) { }
-        public void LoadProfile(PrinterNativeApi.PrinterProfile profile, bool storeAsOriginal) { }
-        public bool HasChanges() { return true; }
-        public bool CanApply() { return true; }
-        public void ApplyChanges() { throw new InvalidOperationException("The page could not apply."); }
+        public void LoadProfile(PrinterNativeApi.PrinterProfile profile, bool storeAsOriginal) { Fail("LoadProfile"); }
+        public bool HasChanges() { Fail("HasChanges"); return false; }
+        public bool CanApply() { Fail("CanApply"); return true; }
+        public void ApplyChanges() { Fail("ApplyChanges"); }
         public void ResetToSaved() { }
         public string GetChangeDescription() { return string.Empty; }
     }
 
-    [Fact]
-    public void ApplySavesNothingWhenAPageFails()
+    [Theory]
+    [InlineData("CanApply")]
+    [InlineData("ApplyChanges")]
+    public void ApplySavesNothingWhenAPageFails(string failing)
     {
         string data = Support.FreshDriverData();
         using (SettingsForm form = Support.OpenSettingsForm())
         {
-            Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage();
+            Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage(failing);
             Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder").Checked = false;
             var texts = Support.Modal(() => Support.Click(form, "applyButton"), Support.Reply(DialogResult.OK));
-            Assert.Equal(new[] { "The page could not apply." }, texts);
+            Assert.Equal(new[] { "The page failed in " + failing + "." }, texts);
             Assert.Equal("1", Support.Setting(data, "BlackIce PDF", "OpenOutputFolder"));
             Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
+        }
+    }
+
+    [Fact]
+    public void CloseAsksWhenAPageCannotTellItsChanges()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage("HasChanges");
+            var texts = Support.Modal(() => Support.Click(form, "closeButton"), Support.Reply(DialogResult.Cancel));
+            Assert.Equal(new[] { "Printer Manager" }, texts);
+            Assert.True(form.Visible);
+        }
+    }
+
+    [Fact]
+    public void PrinterSwitchReportsAPageThatCannotLoad()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<UserControl[]>(form, "pages")[8] = new FailingPage("LoadProfile");
+            var texts = Support.Modal(() => Support.Get<ComboBox>(form, "printerComboBox").SelectedItem = "BlackIce TIFF", Support.Reply(DialogResult.OK));
+            Assert.Equal(new[] { "The page failed in LoadProfile." }, texts);
         }
     }
 

@@ -38,9 +38,11 @@ public class PageTests
     [InlineData("/tmp/pm-out", false)]
     [InlineData(@"relative\out", false)]
     [InlineData(@"\\tmp\pm-out", true)]
+    [InlineData(@"%PM_OUT%\tiff", true)]
     public void OutputFolderMustBeAWritableUncPath(string folder, bool valid)
     {
         Support.FreshDriverData();
+        Environment.SetEnvironmentVariable("PM_OUT", @"\\tmp\pm-out");
         bool result = true;
         var texts = Support.Modal(() => result = PrinterNativeApi.ValidateOutputDirectory("Output folder", ref folder), Support.Reply(DialogResult.OK));
         Assert.Equal(valid, result);
@@ -71,6 +73,7 @@ public class PageTests
             Assert.Equal("Office PDF", profiles.Text);
             profiles.SelectedItem = "Archive TIFF";
             Assert.StartsWith("Black and white", Support.Get<TextBox>(page, "notesTextBox").Text);
+            Assert.EndsWith("\"Archive TIFF\"\n", ((IConfigurable)page).GetChangeDescription());
             Apply(form);
             Assert.Equal("Archive TIFF", File.ReadAllText(Path.Combine(data, "printers", "BlackIce PDF", "last-profile.txt")).Trim());
             Assert.Equal("200", Support.Setting(data, "BlackIce PDF", "XDPI"));
@@ -176,15 +179,18 @@ public class PageTests
             Support.ClickSidebarItem(form, 5);
             ItemSelectionPanel page = Support.Page<ItemSelectionPanel>(form);
             ListBox connections = Support.Get<ListBox>(page, "connections_list");
+            List<Form> dialogs = new List<Form>();
+            Action<Form> keep = dialogs.Add;
 
-            Support.Modal(() => Support.Click(page, "add_button"), FillConnection("Test FTP", "ftp.test.example"));
+            Support.Modal(() => Support.Click(page, "add_button"), keep + FillConnection("Test FTP", "ftp.test.example"));
             Assert.Contains("Test FTP", connections.Items.Cast<string>());
             Assert.Equal("Test FTP", Support.Setting(data, "BlackIce PDF", "FTP.3.Name"));
             Assert.Equal("21", Support.Setting(data, "BlackIce PDF", "FTP.3.Port"));
 
             connections.SelectedItem = "Test FTP";
-            Support.Modal(() => Support.Click(page, "edit_button"), FillConnection("Test FTP", "ftp2.test.example"));
+            Support.Modal(() => Support.Click(page, "edit_button"), keep + FillConnection("Test FTP", "ftp2.test.example"));
             Assert.Equal("ftp2.test.example", Support.Setting(data, "BlackIce PDF", "FTP.3.Address"));
+            Assert.True(dialogs.Count == 2 && dialogs.All(dialog => dialog.IsDisposed));
 
             connections.SelectedItem = "Test FTP";
             Support.Modal(() => Support.Click(page, "delete_button"), Support.Reply(DialogResult.Yes));
@@ -199,6 +205,15 @@ public class PageTests
             connections.SelectedItem = "Backup FTPS";
             Apply(form);
             Assert.Equal("2", Support.Setting(data, "BlackIce PDF", "FTPSelected"));
+
+            foreach (string name in new[] { "Office FTP", "Backup FTPS" })
+            {
+                connections.SelectedItem = name;
+                Support.Modal(() => Support.Click(page, "delete_button"), Support.Reply(DialogResult.Yes));
+            }
+            Assert.False(((IConfigurable)page).HasChanges());
+            Support.Modal(() => Support.Click(page, "add_button"), FillConnection("Test FTP", "ftp.test.example"));
+            Assert.False(((IConfigurable)page).HasChanges());
         }
     }
 
