@@ -1125,8 +1125,8 @@ public sealed class PrinterNativeApi
     }
     public static string GetEmailBodyText(IntPtr hDEVMODE)
     {
-        StringBuilder result = new StringBuilder(1024);
-        uint size = 1024U;
+        StringBuilder result = new StringBuilder(65536);
+        uint size = 65536U;
 
         if (GetEmailBody(hDEVMODE, result, ref size))
         {

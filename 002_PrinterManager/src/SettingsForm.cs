@@ -223,7 +223,11 @@ public sealed class SettingsForm : Form
                     return DialogResult.Cancel;
                 if (!ApplyAll())
                     return DialogResult.Cancel;
-                PrinterNativeApi.SaveBlackIceDEVMODE(CurrentProfile.GetPrinterName(), CurrentProfile.GetDevModeHandle());
+                if (!PrinterNativeApi.SaveBlackIceDEVMODE(CurrentProfile.GetPrinterName(), CurrentProfile.GetDevModeHandle()))
+                {
+                    MessageBox.Show("The settings could not be saved to the printer driver.", StringDecoder.DecodeString(-709432023), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return DialogResult.Cancel;
+                }
                 PrinterNativeApi.DeleteSaveAsDefOptions(CurrentProfile.GetDevModeHandle());
                 LoadProfile(CurrentProfile, true);
                 break;
@@ -424,6 +428,12 @@ public sealed class SettingsForm : Form
         Close();
     }
 
+    private void OnFormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (e.CloseReason == CloseReason.UserClosing && CommitChanges(true) == DialogResult.Cancel)
+            e.Cancel = true;
+    }
+
     private void OnHelpMouseEnter(object sender, EventArgs e)
     {
         helpButton.Image = Resources2.BitmapResource15();
@@ -607,6 +617,7 @@ public sealed class SettingsForm : Form
         Name = StringDecoder.DecodeString(-709438636);
         Text = StringDecoder.DecodeString(-709432023);
         Load += new EventHandler(SettingsForm_Load);
+        FormClosing += new FormClosingEventHandler(OnFormClosing);
         ResumeLayout(false);
         PerformLayout();
     }

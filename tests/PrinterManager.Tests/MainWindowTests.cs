@@ -92,6 +92,19 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void ClosingTheWindowOffersThePendingChanges()
+    {
+        Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder").Checked = false;
+            var texts = Support.Modal(() => form.Close(), Support.Reply(DialogResult.Cancel));
+            Assert.Equal(new[] { "Printer Manager" }, texts);
+            Assert.True(form.Visible);
+        }
+    }
+
+    [Fact]
     public void CancelledPrinterSwitchKeepsThePrinterAndItsChanges()
     {
         Support.FreshDriverData();
@@ -139,6 +152,22 @@ public class MainWindowTests
             var texts = Support.Modal(() => Support.Click(form, "applyButton"), Support.Reply(DialogResult.OK));
             Assert.Equal(new[] { "The page failed in " + failing + "." }, texts);
             Assert.Equal("1", Support.Setting(data, "BlackIce PDF", "OpenOutputFolder"));
+            Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
+        }
+    }
+
+    [Fact]
+    public void ApplyReportsADriverThatCannotSave()
+    {
+        string data = Support.FreshDriverData();
+        using (SettingsForm form = Support.OpenSettingsForm())
+        {
+            Support.Get<CheckBox>(Support.Page<SettingsPanel2>(form), "chkOpenOutputFolder").Checked = false;
+            string settings = Path.Combine(data, "printers", "BlackIce PDF", "settings.txt");
+            File.Delete(settings);
+            Directory.CreateDirectory(settings);
+            var texts = Support.Modal(() => Support.Click(form, "applyButton"), Support.Reply(DialogResult.OK));
+            Assert.Equal(new[] { "The settings could not be saved to the printer driver." }, texts);
             Assert.True(Support.Get<Button>(form, "applyButton").Enabled);
         }
     }

@@ -102,7 +102,9 @@ public class PageTests
             Assert.Single(texts);
             Support.Get<TextBox>(page, "logDirTextBox").Text = @"\\tmp\pm-out\debug\";
             Support.Get<CheckBox>(page, "sendInEmailCheckBox").Checked = sendInEmail;
+            Support.Get<TextBox>(page, "bodyTextBox").Text = new string('b', 1100);
             Apply(form);
+            Assert.Equal(1100, Support.Get<TextBox>(page, "bodyTextBox").Text.Length);
             Assert.Equal(sendInEmail ? "1" : "0", Support.Setting(data, "BlackIce PDF", "SendInEmail"));
             Assert.Equal(@"\\tmp\pm-out\debug\", Support.Setting(data, "BlackIce PDF", "EmailLogDir"));
             Assert.Equal("archive@example.com", Support.Setting(data, "BlackIce PDF", "EmailTo"));
